@@ -1,0 +1,83 @@
+using System;
+using System.Windows.Forms;
+
+namespace LanvaLio {
+    public class AP4000HDGCRS {
+        public static void OpenDevice() {
+            if (AP4000HDGCRSInfo.Index == -1) {
+            }
+            else {
+                AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.OpenByIndex((uint)AP4000HDGCRSInfo.Index);
+                if (AP4000HDGCRSInfo.ftStatus != 0) {
+                    MessageBox.Show("Failed to open device (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                }
+                else {
+                    AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.SetBaudRate(38400U);
+                    if (AP4000HDGCRSInfo.ftStatus != 0) {
+                        MessageBox.Show("Failed to set baud rate (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                    }
+                    else {
+                        AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.SetDataCharacteristics(8, 0, 0);
+                        if (AP4000HDGCRSInfo.ftStatus != 0) {
+                            MessageBox.Show("Failed to set data characteristics (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                        }
+                        else {
+                            AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.SetCharacters(0, false, 0, false);
+                            if (AP4000HDGCRSInfo.ftStatus != 0) {
+                                MessageBox.Show("Failed to set characters (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                            }
+                            else {
+                                AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.Purge(3U);
+                                if (AP4000HDGCRSInfo.ftStatus != 0) {
+                                    MessageBox.Show("Failed to purge (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                                }
+                                else {
+                                    AP4000HDGCRSInfo.IsOpen = true;
+                                    initDevice();
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        public static void CloseDevice() {
+            if (AP4000HDGCRSInfo.IsOpen) {
+                AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.Close();
+                if (AP4000HDGCRSInfo.ftStatus != 0) {
+                    MessageBox.Show("Failed to close device (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                }
+                else {
+                    AP4000HDGCRSInfo.IsOpen = false;
+                }
+            }
+        }
+
+        public static void initDevice() {
+        }
+
+        public static void readInput() {
+            uint bytesRead = 0U;
+            uint BytesReceived = 0U;
+            AP4000HDGCRSInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
+            if (BytesReceived > 0U) {
+                byte[] RecvValue = new byte[(int)BytesReceived];
+                AP4000HDGCRSInfo.FTDIDevice.Read(RecvValue, BytesReceived, ref bytesRead);
+                int index = 0;
+                while (index < bytesRead) {
+                    int buttonId = RecvValue[index++];
+                    if (index < bytesRead) {
+                        int state = RecvValue[index++];
+                        if (buttonId >= 0 && buttonId <= byte.MaxValue) {
+                            try {
+                                AP4000.ProcessButton(buttonId, state, 1);
+                            } catch {}
+                        }
+                    }
+                }
+                RecvValue = null;
+            }
+        }
+    }
+}
