@@ -16,8 +16,6 @@ namespace LanvaLio
     {
         private static System.Timers.Timer BlinkTimerOMI = new System.Timers.Timer();
         private static int toggle = 0;
-        private static System.Timers.Timer timerUpdateAP4000 = new System.Timers.Timer();
-        public static System.Timers.Timer ADFTimer = new System.Timers.Timer();//ADF power timer
         private static System.Media.SoundPlayer simpleSound = new System.Media.SoundPlayer("ADFTimerBeep.wav"); //timer sound
 
         private static void timerUpdateAP4000_Elapsed(Object source, System.Timers.ElapsedEventArgs e)
@@ -194,6 +192,10 @@ namespace LanvaLio
             AP4000Thread = new System.Threading.Thread(Runner);
             AP4000Thread.Name = "AP4000Listener";
         }
+
+        // PLACEHOLDER (issue 3)
+        private void Runner() { }
+        private static void updateDisplays() { }
 
         /// <summary>
         /// Returns whether not this object is listening.

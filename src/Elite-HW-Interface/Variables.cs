@@ -61,4 +61,27 @@ namespace LanvaLio
        public static double MixtureRight = 0;
     }
 
+    struct RudderCalibrateValues
+    {
+       public static double Rudder = 0;
+       public static double ToeLeft = 0;
+       public static double ToeRight = 0;
+    }
+
+    struct YokeCalibrateValues
+    {
+       public static double Aileron = 0;
+       public static double Elevator = 0;
+    }
+
+    struct RudderTrimCalibrateValues
+    {
+       public static double RudderTrim = 0;
+    }
+
+    struct TH100CalibrateValues
+    {
+       public static double Throttle = 0;
+    }
+
 }

@@ -594,5 +594,28 @@ namespace LanvaLio
 		{
 
 		}
+
+		private void rbElevTrimModePress_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if ( rbElevTrimModePress.Checked )
+				ProPanelInfo.ElevTrimMode = "PRESS";
+		}
+
+		private void rbElevTrimModePressHold_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if ( rbElevTrimModePressHold.Checked )
+				ProPanelInfo.ElevTrimMode = "PRESSHOLD";
+		}
+
+		private void cbEngines_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			ProPanelInfo.Engines = cbEngines.Text;
+			ProPanel3Info.Engines = cbEngines.Text;
+		}
+
+		private void timerHobbs_Tick(object sender, System.EventArgs e)
+		{
+			// PLACEHOLDER (issue 5)
+		}
 	}
 }

@@ -13,7 +13,6 @@ namespace LanvaLio
 {
     public partial class frmMain : Form
     {
-        private System.ComponentModel.IContainer components;
         private NotifyIcon notifyIconTray;
         private ContextMenuStrip contextMenuStripTray;
         private ToolStripMenuItem openToolStripMenuItem;

@@ -1,0 +1,13 @@
+namespace LanvaLio
+{
+    // PLACEHOLDER (issue 5)
+    public class ProPanel3
+    {
+        public static void sendAllToggleSwitches() { }
+        public static void sendAllThrottleControls() { }
+        public static void clearDisplays() { }
+        public static void setGearLED(int left, int front, int right) { }
+        public static void setTrimLED(bool power, double trim) { }
+        public static void startStopHobbs(bool start) { }
+    }
+}
