@@ -5,6 +5,7 @@ namespace LanvaLio
     // PLACEHOLDER (issue 4): display writers declared so that the build is green.
     public partial class AP4000
     {
+        private static void updateDisplays() { }
         public static void initDisplays() { }
         public static void clearDisplays() { }
         public static void setComNavRadio1NavAct(bool forceupdate, int freq_MHz_NAV, int freq_kHz_NAV) { }

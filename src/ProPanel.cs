@@ -3,6 +3,9 @@ namespace LanvaLio
     // PLACEHOLDER (issue 5)
     public class ProPanel
     {
+        public static void OpenDevice() { }
+        public static void CloseDevice() { }
+        public static void readInput() { }
         public static void sendAllToggleSwitches() { }
         public static void sendAllThrottleControls() { }
         public static void clearDisplays() { }

@@ -193,9 +193,146 @@ namespace LanvaLio
             AP4000Thread.Name = "AP4000Listener";
         }
 
-        // PLACEHOLDER (issue 3)
-        private void Runner() { }
-        private static void updateDisplays() { }
+        /// <summary>
+        /// The device thread: while started, reads every open unit of the AP4000 family
+        /// and marks it as communicating, so that the display writers reach it.
+        /// </summary>
+        private void Runner()
+        {
+            Thread.CurrentThread.IsBackground = true;
+            while (IsStarted)
+            {
+                if (AP4000Info.IsOpen)
+                {
+                    AP4000Info.IsCommunicating = true;
+                    readInput();
+                }
+                if (AP4000ADFInfo.IsOpen)
+                {
+                    AP4000ADFInfo.IsCommunicating = true;
+                    AP4000ADF.readInput();
+                }
+                if (AP4000AudioPanelInfo.IsOpen)
+                {
+                    AP4000AudioPanelInfo.IsCommunicating = true;
+                    AP4000AudioPanel.readInput();
+                }
+                if (AP4000AutoPilotInfo.IsOpen)
+                {
+                    AP4000AutoPilotInfo.IsCommunicating = true;
+                    AP4000AutoPilot.readInput();
+                }
+                if (AP4000COM1Info.IsOpen)
+                {
+                    AP4000COM1Info.IsCommunicating = true;
+                    AP4000COM1.readInput();
+                }
+                if (AP4000COM2Info.IsOpen)
+                {
+                    AP4000COM2Info.IsCommunicating = true;
+                    AP4000COM2.readInput();
+                }
+                if (AP4000DMEInfo.IsOpen)
+                {
+                    AP4000DMEInfo.IsCommunicating = true;
+                    AP4000DME.readInput();
+                }
+                if (AP4000GPS1Info.IsOpen)
+                {
+                    AP4000GPS1Info.IsCommunicating = true;
+                    AP4000GPS1.readInput();
+                }
+                if (AP4000GPS2Info.IsOpen)
+                {
+                    AP4000GPS2Info.IsCommunicating = true;
+                    AP4000GPS2.readInput();
+                }
+                if (AP4000HDGCRSInfo.IsOpen)
+                {
+                    AP4000HDGCRSInfo.IsCommunicating = true;
+                    AP4000HDGCRS.readInput();
+                }
+                if (AP4000XPNDRInfo.IsOpen)
+                {
+                    AP4000XPNDRInfo.IsCommunicating = true;
+                    AP4000XPNDR.readInput();
+                }
+                if (AP4000CompassInfo.IsOpen)
+                {
+                    AP4000CompassInfo.IsCommunicating = true;
+                }
+                if (AP4000E5001Info.IsOpen)
+                {
+                    AP4000E5001Info.IsCommunicating = true;
+                    AP4000E5001.readInput();
+                }
+                if (AP4000E5002Info.IsOpen)
+                {
+                    AP4000E5002Info.IsCommunicating = true;
+                    AP4000E5002.readInput();
+                }
+                if (AP4000GTN1Info.IsOpen)
+                {
+                    AP4000GTN1Info.IsCommunicating = true;
+                    AP4000GTN1.readInput();
+                }
+                if (AP4000GTN2Info.IsOpen)
+                {
+                    AP4000GTN2Info.IsCommunicating = true;
+                    AP4000GTN2.readInput();
+                }
+                if (AP4000EFIS1Info.IsOpen)
+                {
+                    AP4000EFIS1Info.IsCommunicating = true;
+                    AP4000EFIS1.readInput();
+                }
+                if (AP4000EFIS2Info.IsOpen)
+                {
+                    AP4000EFIS2Info.IsCommunicating = true;
+                    AP4000EFIS2.readInput();
+                }
+                Thread.Sleep(10);
+            }
+        }
+
+        ///<Summary>
+        ///This will read the data from the input from the AP4000 stack
+        ///</Summary>
+        public static void readInput()
+        {
+            int i;
+            int byte1;
+            int byte2;
+            byte[] InputData;
+            UInt32 BytesRead = 0;
+            UInt32 BytesReceived = 0;
+            AP4000Info.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
+            if (BytesReceived > 0)
+            {
+                InputData = new byte[BytesReceived];
+                AP4000Info.FTDIDevice.Read(InputData, BytesReceived, ref BytesRead);//read the data
+                i = 0;
+                while (i < BytesRead)
+                {
+                    byte1 = InputData[i];
+                    i++;
+                    if (i < BytesRead)
+                    {
+                        byte2 = InputData[i];
+                        i++;
+                        try
+                        {
+                            AP4000.ProcessButton(byte1, byte2, 1);
+                        }
+                        catch
+                        {
+
+                        }
+                    }
+                }
+                InputData = null;
+            }
+        }
 
         /// <summary>
         /// Returns whether not this object is listening.

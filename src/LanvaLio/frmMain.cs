@@ -563,6 +563,8 @@ namespace LanvaLio
 				// make sure at least one device has been opened
 				if ( lbDevicesConnected.Items.Count > 0 )
 				{
+					if ( ! ApplicationStatus.NetworkActive )
+						StartUpNetwork();
 					StartUp( true );
 					if ( ! ApplicationStatus.FlightSimulatorRunning )
 					{
