@@ -24,7 +24,23 @@ namespace LanvaLio
         public static void setAudioPanelDisplayLEDS(bool forceupdate, int vs, int altarm, int vsup, int vsdn, int altcapt, int feet, int minutes, int altalert) { }
         public static void setAudioPanelDisplayNumbers(string mode, int value) { }
         public static void setAudioPanelDisplayOMI(int outer, int middle, int inner) { }
-        public static float changeDial(float value, float min, float max, bool wrap) { return value; }
+
+        /// <summary>
+        /// A dial's new value kept between min and max: past an end it wraps round to the
+        /// other side when wrap is set, else it stops at the end.
+        /// </summary>
+        public static float changeDial(float value, float min, float max, bool wrap)
+        {
+            if (value > max)
+            {
+                return wrap ? value - (max - min) : max;
+            }
+            if (value < min)
+            {
+                return wrap ? value + (max - min) : min;
+            }
+            return value;
+        }
         public static void sendOverride(string value) { }
     }
 }

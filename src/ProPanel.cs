@@ -1,7 +1,7 @@
 namespace LanvaLio
 {
     // PLACEHOLDER (issue 5)
-    public class ProPanel
+    public partial class ProPanel
     {
         public static void OpenDevice() { }
         public static void CloseDevice() { }

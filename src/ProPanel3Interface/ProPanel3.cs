@@ -1,7 +1,7 @@
 namespace LanvaLio
 {
     // PLACEHOLDER (issue 5)
-    public class ProPanel3
+    public partial class ProPanel3
     {
         public static void OpenDevice() { }
         public static void CloseDevice() { }
