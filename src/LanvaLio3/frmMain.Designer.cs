@@ -2521,6 +2521,7 @@ namespace LanvaLio
             this.textBoxPortNoIF.TabIndex = 7;
             this.textBoxPortNoIF.Text = "45010";
             this.textBoxPortNoIF.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxPortNoIF.TextChanged += new System.EventHandler(this.textBoxPortNoIF_TextChanged);
             // 
             // label7
             // 
