@@ -27,5 +27,32 @@ namespace LanvaLio.Tests
                 Assert.False(TestRig.Get<Panel>(form, "panelNetwork").Visible);
             }
         }
+
+        [Fact]
+        public void StartGoesToTheTrayAndOpenRestoresConfigMode()
+        {
+            using (var rig = new TestRig("ELITE AP4000 USB"))
+            {
+                rig.WriteNetworkSettings();
+                frmMain form = rig.Start();
+
+                Assert.Equal("Running", ApplicationStatus.OperatingMode);
+                Assert.True(TestRig.Get<NotifyIcon>(form, "notifyIconTray").Visible);
+                Assert.True(ApplicationStatus.NetworkActive);
+
+                TestRig.Get<ToolStripMenuItem>(form, "openToolStripMenuItem").PerformClick();
+                Assert.Equal("Config", ApplicationStatus.OperatingMode);
+                Assert.False(TestRig.Get<NotifyIcon>(form, "notifyIconTray").Visible);
+                Assert.True(AP4000Info.IsOpen);
+                Assert.Equal("ELITE AP4000 USB (0) - OPEN", TestRig.Get<ListBox>(form, "lbDevicesConnected").Items[0]);
+
+                TestRig.Get<ToolStripMenuItem>(form, "closeToolStripMenuItem").PerformClick();
+                TestRig.Pump(100);
+                Assert.False(AP4000Info.IsOpen);
+                Assert.False(ApplicationStatus.NetworkActive);
+                Assert.True(System.IO.File.Exists(rig.SettingsPath));
+                Assert.True(form.IsDisposed || !form.Visible);
+            }
+        }
     }
 }

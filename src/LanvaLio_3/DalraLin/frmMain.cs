@@ -580,8 +580,13 @@ namespace LanvaLio
 
 
 
+        private bool loaded = false;      // Mono raises Load again when ShowInTaskbar recreates the window
+
         private void frmMain_Load(object sender, EventArgs e)
         {
+            if (loaded)
+                return;
+            loaded = true;
             initFormLayout();
 
 
