@@ -195,6 +195,8 @@ namespace LanvaLio
 			IniFiles.WriteIni("ButtonValues", "ROTORBRAKEOff", AP4000ButtonValues.ROTORBRAKEOff.ToString());
 			IniFiles.WriteIni("ButtonValues", "ROTORBRAKEOn", AP4000ButtonValues.ROTORBRAKEOn.ToString());
 			IniFiles.WriteIni("ButtonValues", "OVERRIDETHROTTLE", AP4000ButtonValues.OVERRIDETHROTTLE.ToString());
+			IniFiles.WriteIni("ButtonValues", "THROTTLEMin", AP4000ButtonValues.THROTTLEMin.ToString());
+			IniFiles.WriteIni("ButtonValues", "THROTTLEMax", AP4000ButtonValues.THROTTLEMax.ToString());
             IniFiles.WriteIni("ButtonValues", "AOff",       AP4000ButtonValues.AOff.ToString());
 			IniFiles.WriteIni("ButtonValues", "AOn",        AP4000ButtonValues.AOn.ToString());
 			IniFiles.WriteIni("ButtonValues", "BOff",       AP4000ButtonValues.BOff.ToString());
