@@ -7,21 +7,6 @@ namespace LanvaLio.Tests
 {
     public class DeviceTests
     {
-        /// <summary>
-        /// rig.Start(), but frmMain_Load runs once as on Windows: Mono raises Load again each time
-        /// ShowInTaskbar re-creates the window (minimizing to the tray, restoring), and a second
-        /// getDevices finds every unit's Index already taken.
-        /// </summary>
-        private static frmMain StartOnce(TestRig rig)
-        {
-            rig.Form = new frmMain();
-            EventHandler load = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), rig.Form, "frmMain_Load");
-            rig.Form.Load += (s, e) => rig.Form.Load -= load;
-            rig.Form.Show();
-            TestRig.Pump(300);
-            return rig.Form;
-        }
-
         private static bool AllRead(FTD2XX_NET.FTDI device)
         {
             uint waiting = 0;
@@ -35,7 +20,7 @@ namespace LanvaLio.Tests
             using (var rig = new TestRig("ELITE AP4000 USB", "ELITE AP4000 COM/NAV USB", "ELITE AP4000 GNS430 USB"))
             {
                 rig.WriteNetworkSettings();
-                frmMain form = StartOnce(rig);
+                frmMain form = rig.Start();
                 Assert.Equal("Running", ApplicationStatus.OperatingMode);
 
                 rig.SendFromSimulator("AVPWR:1|APHDGSEL:355");
@@ -77,7 +62,7 @@ namespace LanvaLio.Tests
             using (var rig = new TestRig(devices))
             {
                 rig.WriteNetworkSettings();
-                StartOnce(rig);
+                rig.Start();
                 rig.SendFromSimulator("AVPWR:1");
                 Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1 && AP4000Info.IsRunnerActive));
 
