@@ -617,7 +617,9 @@ namespace LanvaLio
 
 		private void timerHobbs_Tick(object sender, System.EventArgs e)
 		{
-			// PLACEHOLDER (issue 5)
+			// the Pro Panel 3 hobbs meter counts only while it keeps getting the run packet
+			if ( ProPanel3SwitchValues.HobbsIsRunning )
+				ProPanel3.startStopHobbs( true );
 		}
 	}
 }
