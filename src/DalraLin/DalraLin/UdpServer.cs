@@ -985,7 +985,7 @@ namespace LanvaLio
                                 NAV1kHz = kHz;
 
                                 //Spoof so we get the DME Nav Values
-                                AP4000InputValues.DMENAV1_FREQ = float.Parse(ValuePair[1]);
+                                AP4000InputValues.DMENAV1_FREQ = float.Parse(ValuePair[1]) / 100;
                             }
                         }
                         catch { }
@@ -1018,7 +1018,7 @@ namespace LanvaLio
                                 NAV2kHz = kHz;
 
                                 //Spoof so we get the DME Nav Values
-                                AP4000InputValues.DMENAV2_FREQ = float.Parse(ValuePair[1]);
+                                AP4000InputValues.DMENAV2_FREQ = float.Parse(ValuePair[1]) / 100;
                             }
                         }
                         catch { }
@@ -1245,8 +1245,6 @@ namespace LanvaLio
                             {
                                 int Mhz = int.Parse(ValuePair[1].Substring(0, 3));
                                 int kHz = int.Parse(ValuePair[1].Substring(3, 2));
-                                AP4000InputValues.DME_MHz = Mhz;
-                                AP4000InputValues.DME_kHz = kHz;
                                 AP4000InputValues.DMEDME_FREQ = float.Parse(ValuePair[1]) / 100;
                                 AP4000.updateDMEDisplay(false, AP4000SwitchValues.DMEMode, AP4000SwitchValues.DMESource);
                             }
