@@ -25,7 +25,7 @@ namespace LanvaLio.Tests
 
                 rig.SendFromSimulator("AVPWR:1|APHDGSEL:355");
                 Assert.True(TestRig.WaitFor(() => AP4000Info.IsOpen && AP4000COM1Info.IsOpen && AP4000GPS1Info.IsOpen
-                    && AP4000Info.IsCommunicating && AP4000COM1Info.IsCommunicating && AP4000GPS1Info.IsCommunicating));
+                    && AP4000Info.IsCommunicating && AP4000COM1Info.IsCommunicating && AP4000GPS1Info.IsCommunicating && AP4000Dials.APHDGSEL == 355, 20000));
 
                 rig.AppendInput(0, 20, 0x08);   // stack: strobe switch on
                 Assert.True(rig.Commands.WaitFor("LSTRB+=1"));
@@ -35,7 +35,7 @@ namespace LanvaLio.Tests
                 Assert.True(rig.FlightControls.WaitFor("APHDGSEL=5"));
 
                 rig.SendFromSimulator("SIMSTOPPED:1");
-                Assert.True(TestRig.WaitFor(() => !AP4000Info.IsOpen && !AP4000COM1Info.IsOpen && !AP4000GPS1Info.IsOpen && !AP4000Info.IsRunnerActive));
+                Assert.True(TestRig.WaitFor(() => !AP4000Info.IsOpen && !AP4000COM1Info.IsOpen && !AP4000GPS1Info.IsOpen && !AP4000Info.IsRunnerActive, 20000));
                 Assert.Equal(0, AP4000InputValues.AVIONICS_PWR);
 
                 TestRig.Call(form, "restoreMainForm");

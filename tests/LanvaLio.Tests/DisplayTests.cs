@@ -132,12 +132,6 @@ namespace LanvaLio.Tests
             File.AppendAllLines(rig.SettingsPath, new[] { "[Misc]", "CommandPauseMS=1" }.Concat(settings));
             rig.Start();
             Assert.Equal("Running", ApplicationStatus.OperatingMode);
-            if (AP4000CompassInfo.Index != -1 && !AP4000CompassInfo.IsOpen)
-            {
-                // stands for AP4000Compass.OpenDevice while that is a placeholder (issue 3)
-                AP4000CompassInfo.FTDIDevice.OpenByIndex((uint)AP4000CompassInfo.Index);
-                AP4000CompassInfo.IsOpen = true;
-            }
             Assert.True(TestRig.WaitFor(() =>
             {
                 bool all = AP4000Info.IsCommunicating && AP4000COM1Info.IsOpen == AP4000COM1Info.IsCommunicating && AP4000CompassInfo.IsOpen == AP4000CompassInfo.IsCommunicating;
