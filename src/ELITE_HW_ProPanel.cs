@@ -145,6 +145,9 @@ namespace LanvaLio {
         public static string LeftMixture = "EMIXLEFT";
         public static string RightMixture = "EMIXRGHT";
         public static string RudderTrim = "RDDRTRM";
+        public static string Rudder = "ERUDDER";
+        public static string ToeBrakeLeft = "EBRAKELEFT";
+        public static string ToeBrakeRight = "EBRAKERGHT";
         public static string EngineStartLeft = "IGNLEFT";
         public static string EngineStartRight = "IGNRGHT";
         public static string PitotPilot = "PITOT";

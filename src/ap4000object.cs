@@ -322,7 +322,10 @@ namespace LanvaLio
                         i++;
                         try
                         {
-                            AP4000.ProcessButton(byte1, byte2, 1);
+                            if (byte1 == TH100ThrottleID && AP4000Info.Type == "TH-100")
+                                processTH100Throttle(byte2);
+                            else
+                                AP4000.ProcessButton(byte1, byte2, 1);
                         }
                         catch
                         {

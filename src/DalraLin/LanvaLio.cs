@@ -454,7 +454,7 @@ namespace LanvaLio
 				{
 					trackBarSensitivityBrakes.Value = int.Parse(IniFiles.ReadIniCalib("Calibration", "ControlSensitivityBrakes"));
 				}
-				if (ProPanelInfo.currentDescription == ProPanelInfo.Description1 || ProPanelInfo.currentDescription == ProPanelInfo.Description2)
+				if (ProPanelInfo.Index != -1 || AP4000ThrottleInfo.Index != -1)
 				{
 					if (IniFiles.ReadIniCalib("Calibration", "ControlSensitivityRudderTrim") != null)
 					{

@@ -37,6 +37,9 @@ namespace LanvaLio
 			IniFiles.WriteIniCalib( "Calibration", "RudderTrimCenter", ProPanelCalibration.RudderTrimCenterVal.ToString() );
 			IniFiles.WriteIniCalib( "Calibration", "RudderTrimMin", ProPanelCalibration.RudderTrimMinVal.ToString() );
 			IniFiles.WriteIniCalib( "Calibration", "RudderTrimMax", ProPanelCalibration.RudderTrimMaxVal.ToString() );
+			IniFiles.WriteIniCalib( "Calibration", "RudderTrim3Center", ProPanel3Calibration.RudderTrimCenterVal.ToString() );
+			IniFiles.WriteIniCalib( "Calibration", "RudderTrim3Min", ProPanel3Calibration.RudderTrimMinVal.ToString() );
+			IniFiles.WriteIniCalib( "Calibration", "RudderTrim3Max", ProPanel3Calibration.RudderTrimMaxVal.ToString() );
 
 			IniFiles.WriteIniCalib( "Calibration", "ThrottleLeftMin", ProPanelCalibration.ThrottleLeftMinVal.ToString() );
 			IniFiles.WriteIniCalib( "Calibration", "ThrottleLeftMax", ProPanelCalibration.ThrottleLeftMaxVal.ToString() );

@@ -172,7 +172,13 @@ namespace LanvaLio.Tests
         {
             foreach (Type type in typeof(frmMain).Assembly.GetTypes())
             {
-                if (type.TypeInitializer != null && !type.ContainsGenericParameters && type.Namespace == "LanvaLio")
+                if (type.ContainsGenericParameters || type.Namespace != "LanvaLio")
+                    continue;
+                // the compiler emits no initializer for "= false", "= 0", "= null": those go back to default here
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (!field.IsLiteral)
+                        field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+                if (type.TypeInitializer != null)
                     type.TypeInitializer.Invoke(null, null);
             }
         }
