@@ -32,39 +32,8 @@ namespace LanvaLio
         ///</Summary>
         public static void OpenDevice()
         {
-            if (RudderInfo.Index != -1)
+            if (RudderInfo.Index != -1 && Elite.OpenUnit(RudderInfo.FTDIDevice, RudderInfo.Index, ref RudderInfo.ftStatus))
             {
-                //open the device at the port index
-                RudderInfo.ftStatus = RudderInfo.FTDIDevice.OpenByIndex((UInt32)RudderInfo.Index);
-                if (RudderInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to open device (Error " + RudderInfo.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //set the baud rate
-                RudderInfo.ftStatus = RudderInfo.FTDIDevice.SetBaudRate(38400);
-                if (RudderInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + RudderInfo.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //set 8N1
-                RudderInfo.ftStatus = RudderInfo.FTDIDevice.SetDataCharacteristics(FTD2XX_NET.FTDI.FT_DATA_BITS.FT_BITS_8, FTD2XX_NET.FTDI.FT_STOP_BITS.FT_STOP_BITS_1, FTD2XX_NET.FTDI.FT_PARITY.FT_PARITY_NONE);
-                if (RudderInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + RudderInfo.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //purge any data in the buffers
-                RudderInfo.ftStatus = RudderInfo.FTDIDevice.Purge((((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX) | ((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX)));
-                if (RudderInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + RudderInfo.ftStatus.ToString() + ")");
-                    return;
-                }
                 RudderInfo.IsOpen = true;
             }
         }
@@ -74,14 +43,8 @@ namespace LanvaLio
         ///</Summary>
         public static void CloseDevice()
         {
-            if (RudderInfo.IsOpen)//make sure it is open before trying to close it
+            if (RudderInfo.IsOpen && Elite.CloseUnit(RudderInfo.FTDIDevice, ref RudderInfo.ftStatus))
             {
-                RudderInfo.ftStatus = RudderInfo.FTDIDevice.Close();
-                if (RudderInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to close device (Error " + RudderInfo.ftStatus.ToString() + ")");
-                    return;
-                }
                 RudderInfo.IsOpen = false;
             }
         }
@@ -148,39 +111,8 @@ namespace LanvaLio
         ///</Summary>
         public static void OpenDevice()
         {
-            if (AP4000ThrottleInfo.Index != -1)
+            if (AP4000ThrottleInfo.Index != -1 && Elite.OpenUnit(AP4000ThrottleInfo.FTDIDevice, AP4000ThrottleInfo.Index, ref AP4000ThrottleInfo.ftStatus))
             {
-                //open the device at the port index
-                AP4000ThrottleInfo.ftStatus = AP4000ThrottleInfo.FTDIDevice.OpenByIndex((UInt32)AP4000ThrottleInfo.Index);
-                if (AP4000ThrottleInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to open device (Error " + AP4000ThrottleInfo.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //set the baud rate
-                AP4000ThrottleInfo.ftStatus = AP4000ThrottleInfo.FTDIDevice.SetBaudRate(38400);
-                if (AP4000ThrottleInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + AP4000ThrottleInfo.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //set 8N1
-                AP4000ThrottleInfo.ftStatus = AP4000ThrottleInfo.FTDIDevice.SetDataCharacteristics(FTD2XX_NET.FTDI.FT_DATA_BITS.FT_BITS_8, FTD2XX_NET.FTDI.FT_STOP_BITS.FT_STOP_BITS_1, FTD2XX_NET.FTDI.FT_PARITY.FT_PARITY_NONE);
-                if (AP4000ThrottleInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + AP4000ThrottleInfo.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //purge any data in the buffers
-                AP4000ThrottleInfo.ftStatus = AP4000ThrottleInfo.FTDIDevice.Purge((((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX) | ((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX)));
-                if (AP4000ThrottleInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000ThrottleInfo.ftStatus.ToString() + ")");
-                    return;
-                }
                 AP4000ThrottleInfo.IsOpen = true;
             }
         }
@@ -190,14 +122,8 @@ namespace LanvaLio
         ///</Summary>
         public static void CloseDevice()
         {
-            if (AP4000ThrottleInfo.IsOpen)//make sure it is open before trying to close it
+            if (AP4000ThrottleInfo.IsOpen && Elite.CloseUnit(AP4000ThrottleInfo.FTDIDevice, ref AP4000ThrottleInfo.ftStatus))
             {
-                AP4000ThrottleInfo.ftStatus = AP4000ThrottleInfo.FTDIDevice.Close();
-                if (AP4000ThrottleInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to close device (Error " + AP4000ThrottleInfo.ftStatus.ToString() + ")");
-                    return;
-                }
                 AP4000ThrottleInfo.IsOpen = false;
             }
         }

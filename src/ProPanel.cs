@@ -57,39 +57,8 @@ namespace LanvaLio
         ///</Summary>
         public static void OpenDevice()
         {
-            if (ProPanelInfo.Index != -1)
+            if (ProPanelInfo.Index != -1 && Elite.OpenUnit(ProPanelInfo.FTDIDevice, ProPanelInfo.Index, ref ProPanelInfo.ftStatus))
             {
-                //open the device at the port index
-                ProPanelInfo.ftStatus = ProPanelInfo.FTDIDevice.OpenByIndex((UInt32)ProPanelInfo.Index);
-                if (ProPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to open device (Error " + ProPanelInfo.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //set the baud rate
-                ProPanelInfo.ftStatus = ProPanelInfo.FTDIDevice.SetBaudRate(38400);
-                if (ProPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + ProPanelInfo.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //set 8N1
-                ProPanelInfo.ftStatus = ProPanelInfo.FTDIDevice.SetDataCharacteristics(FTD2XX_NET.FTDI.FT_DATA_BITS.FT_BITS_8, FTD2XX_NET.FTDI.FT_STOP_BITS.FT_STOP_BITS_1, FTD2XX_NET.FTDI.FT_PARITY.FT_PARITY_NONE);
-                if (ProPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + ProPanelInfo.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //purge any data in the buffers
-                ProPanelInfo.ftStatus = ProPanelInfo.FTDIDevice.Purge((((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX) | ((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX)));
-                if (ProPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + ProPanelInfo.ftStatus.ToString() + ")");
-                    return;
-                }
                 ProPanelInfo.IsOpen = true;
             }
         }
@@ -99,14 +68,8 @@ namespace LanvaLio
         ///</Summary>
         public static void CloseDevice()
         {
-            if (ProPanelInfo.IsOpen)//make sure it is open before trying to close it
+            if (ProPanelInfo.IsOpen && Elite.CloseUnit(ProPanelInfo.FTDIDevice, ref ProPanelInfo.ftStatus))
             {
-                ProPanelInfo.ftStatus = ProPanelInfo.FTDIDevice.Close();
-                if (ProPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to close device (Error " + ProPanelInfo.ftStatus.ToString() + ")");
-                    return;
-                }
                 ProPanelInfo.IsOpen = false;
             }
         }

@@ -64,39 +64,8 @@ namespace LanvaLio
         ///</Summary>
         public static void OpenDevice()
         {
-            if (ProPanel3Info.Index != -1)
+            if (ProPanel3Info.Index != -1 && Elite.OpenUnit(ProPanel3Info.FTDIDevice, ProPanel3Info.Index, ref ProPanel3Info.ftStatus))
             {
-                //open the device at the port index
-                ProPanel3Info.ftStatus = ProPanel3Info.FTDIDevice.OpenByIndex((UInt32)ProPanel3Info.Index);
-                if (ProPanel3Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to open device (Error " + ProPanel3Info.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //set the baud rate
-                ProPanel3Info.ftStatus = ProPanel3Info.FTDIDevice.SetBaudRate(38400);
-                if (ProPanel3Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + ProPanel3Info.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //set 8N1
-                ProPanel3Info.ftStatus = ProPanel3Info.FTDIDevice.SetDataCharacteristics(FTD2XX_NET.FTDI.FT_DATA_BITS.FT_BITS_8, FTD2XX_NET.FTDI.FT_STOP_BITS.FT_STOP_BITS_1, FTD2XX_NET.FTDI.FT_PARITY.FT_PARITY_NONE);
-                if (ProPanel3Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + ProPanel3Info.ftStatus.ToString() + ")");
-                    return;
-                }
-
-                //purge any data in the buffers
-                ProPanel3Info.ftStatus = ProPanel3Info.FTDIDevice.Purge((((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX) | ((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX)));
-                if (ProPanel3Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + ProPanel3Info.ftStatus.ToString() + ")");
-                    return;
-                }
                 ProPanel3Info.IsOpen = true;
             }
         }
@@ -106,14 +75,8 @@ namespace LanvaLio
         ///</Summary>
         public static void CloseDevice()
         {
-            if (ProPanel3Info.IsOpen)//make sure it is open before trying to close it
+            if (ProPanel3Info.IsOpen && Elite.CloseUnit(ProPanel3Info.FTDIDevice, ref ProPanel3Info.ftStatus))
             {
-                ProPanel3Info.ftStatus = ProPanel3Info.FTDIDevice.Close();
-                if (ProPanel3Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                {
-                    System.Windows.Forms.MessageBox.Show("Failed to close device (Error " + ProPanel3Info.ftStatus.ToString() + ")");
-                    return;
-                }
                 ProPanel3Info.IsOpen = false;
             }
         }
