@@ -60,38 +60,7 @@ namespace LanvaLio
         ///</Summary>
         public static void readInput(FTD2XX_NET.FTDI device, Func<int, int> processId, int unitnumber)
         {
-            int i;
-            int byte1;
-            int byte2;
-            byte[] InputData;
-            UInt32 BytesRead = 0;
-            UInt32 BytesReceived = 0;
-            device.GetRxBytesAvailable(ref BytesReceived);
-            if (BytesReceived > 0)
-            {
-                InputData = new byte[BytesReceived];
-                device.Read(InputData, BytesReceived, ref BytesRead);//read the data
-                i = 0;
-                while (i < BytesRead)
-                {
-                    byte1 = InputData[i];
-                    i++;
-                    if (i < BytesRead)
-                    {
-                        byte2 = InputData[i];
-                        i++;
-                        try
-                        {
-                            AP4000.ProcessButton(processId(byte1), byte2, unitnumber);
-                        }
-                        catch
-                        {
-
-                        }
-                    }
-                }
-                InputData = null;
-            }
+            Elite.readInput(device, (id, value) => AP4000.ProcessButton(processId(id), value, unitnumber));
         }
     }
 

@@ -54,31 +54,7 @@ namespace LanvaLio
         ///</Summary>
         public static void readInput()
         {
-            int i;
-            int byte1;
-            int byte2;
-            byte[] InputData;
-            UInt32 BytesRead = 0;
-            UInt32 BytesReceived = 0;
-            RudderInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
-            if (BytesReceived > 0)
-            {
-                InputData = new byte[BytesReceived];
-                RudderInfo.FTDIDevice.Read(InputData, BytesReceived, ref BytesRead);//read the data
-                i = 0;
-                while (i < BytesRead)
-                {
-                    byte1 = InputData[i];
-                    i++;
-                    if (i < BytesRead)
-                    {
-                        byte2 = InputData[i];
-                        i++;
-                        processAxis(byte1, byte2);
-                    }
-                }
-                InputData = null;
-            }
+            Elite.readInput(RudderInfo.FTDIDevice, processAxis);
         }
 
         private static void processAxis(int id, int value)
@@ -133,31 +109,7 @@ namespace LanvaLio
         ///</Summary>
         public static void readInput()
         {
-            int i;
-            int byte1;
-            int byte2;
-            byte[] InputData;
-            UInt32 BytesRead = 0;
-            UInt32 BytesReceived = 0;
-            AP4000ThrottleInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
-            if (BytesReceived > 0)
-            {
-                InputData = new byte[BytesReceived];
-                AP4000ThrottleInfo.FTDIDevice.Read(InputData, BytesReceived, ref BytesRead);//read the data
-                i = 0;
-                while (i < BytesRead)
-                {
-                    byte1 = InputData[i];
-                    i++;
-                    if (i < BytesRead)
-                    {
-                        byte2 = InputData[i];
-                        i++;
-                        ProPanel.processAxis(byte1, byte2);
-                    }
-                }
-                InputData = null;
-            }
+            Elite.readInput(AP4000ThrottleInfo.FTDIDevice, ProPanel.processAxis);
         }
     }
 

@@ -79,45 +79,17 @@ namespace LanvaLio
         ///</Summary>
         public static void readInput()
         {
-            int i;
-            int byte1;
-            int byte2;
-            byte[] InputData;
-            UInt32 BytesRead = 0;
-            UInt32 BytesReceived = 0;
-            ProPanelInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
-            if (BytesReceived > 0)
+            Elite.readInput(ProPanelInfo.FTDIDevice, (id, value) =>
             {
-                InputData = new byte[BytesReceived];
-                ProPanelInfo.FTDIDevice.Read(InputData, BytesReceived, ref BytesRead);//read the data
-                i = 0;
-                while (i < BytesRead)
+                if (id >= 100)
                 {
-                    byte1 = InputData[i];
-                    i++;
-                    if (i < BytesRead)
-                    {
-                        byte2 = InputData[i];
-                        i++;
-                        try
-                        {
-                            if (byte1 >= 100)
-                            {
-                                processAxis(byte1, byte2);
-                            }
-                            else
-                            {
-                                processSwitch(byte1, byte2);
-                            }
-                        }
-                        catch
-                        {
-
-                        }
-                    }
+                    processAxis(id, value);
                 }
-                InputData = null;
-            }
+                else
+                {
+                    processSwitch(id, value);
+                }
+            });
         }
 
         /// <summary>

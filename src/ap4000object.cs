@@ -300,41 +300,13 @@ namespace LanvaLio
         ///</Summary>
         public static void readInput()
         {
-            int i;
-            int byte1;
-            int byte2;
-            byte[] InputData;
-            UInt32 BytesRead = 0;
-            UInt32 BytesReceived = 0;
-            AP4000Info.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
-            if (BytesReceived > 0)
+            Elite.readInput(AP4000Info.FTDIDevice, (id, value) =>
             {
-                InputData = new byte[BytesReceived];
-                AP4000Info.FTDIDevice.Read(InputData, BytesReceived, ref BytesRead);//read the data
-                i = 0;
-                while (i < BytesRead)
-                {
-                    byte1 = InputData[i];
-                    i++;
-                    if (i < BytesRead)
-                    {
-                        byte2 = InputData[i];
-                        i++;
-                        try
-                        {
-                            if (byte1 == TH100ThrottleID && AP4000Info.Type == "TH-100")
-                                processTH100Throttle(byte2);
-                            else
-                                AP4000.ProcessButton(byte1, byte2, 1);
-                        }
-                        catch
-                        {
-
-                        }
-                    }
-                }
-                InputData = null;
-            }
+                if (id == TH100ThrottleID && AP4000Info.Type == "TH-100")
+                    processTH100Throttle(value);
+                else
+                    AP4000.ProcessButton(id, value, 1);
+            });
         }
 
         /// <summary>
