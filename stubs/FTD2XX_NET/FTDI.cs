@@ -71,6 +71,7 @@ namespace FTD2XX_NET
             public IntPtr ftHandle;
         }
 
+        private static readonly object writeLock = new object();
         private int openIndex = -1;
         private long readPosition = 0;
 
@@ -196,8 +197,11 @@ namespace FTD2XX_NET
             numBytesWritten = 0;
             if (!IsOpen)
                 return FT_STATUS.FT_DEVICE_NOT_OPENED;
-            using (FileStream stream = new FileStream(DeviceFile(".out"), FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
-                stream.Write(dataBuffer, 0, numBytesToWrite);
+            lock (writeLock)    // one packet at a time, as the driver writes them
+            {
+                using (FileStream stream = new FileStream(DeviceFile(".out"), FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                    stream.Write(dataBuffer, 0, numBytesToWrite);
+            }
             numBytesWritten = (UInt32)numBytesToWrite;
             return FT_STATUS.FT_OK;
         }
