@@ -62,6 +62,7 @@ namespace LanvaLio.Tests
             using (var rig = Started(new string[0], "ELITE AP4000 USB", "ELITE Stby Compass Display USB"))
             {
                 rig.SendFromSimulator("AVPWR:1");
+                Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1));
                 rig.AppendInput(Stack, 23, 0x14);   // transponder knob to ON
                 Assert.True(rig.Commands.WaitFor("XON=1"));
 
@@ -101,6 +102,7 @@ namespace LanvaLio.Tests
             using (var rig = Started(new string[0], "ELITE AP4000 USB"))
             {
                 rig.SendFromSimulator("AVPWR:1");
+                Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1));
                 rig.AppendInput(Stack, 31, 0x26);   // DME mode switch to FREQ: shows its own frequency (110.95)
                 Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 110, 95)));
 

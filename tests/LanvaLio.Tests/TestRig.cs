@@ -176,8 +176,13 @@ namespace LanvaLio.Tests
                     continue;
                 // the compiler emits no initializer for "= false", "= 0", "= null": those go back to default here
                 foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!field.IsLiteral)
-                        field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+                {
+                    if (field.IsLiteral)
+                        continue;
+                    // the program's timers end with the process: stop those of the test before
+                    (field.GetValue(null) as System.Timers.Timer)?.Dispose();
+                    field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+                }
                 if (type.TypeInitializer != null)
                     type.TypeInitializer.Invoke(null, null);
             }
