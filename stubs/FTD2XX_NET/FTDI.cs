@@ -20,39 +20,22 @@ namespace FTD2XX_NET
             FT_INVALID_HANDLE,
             FT_DEVICE_NOT_FOUND,
             FT_DEVICE_NOT_OPENED,
-            FT_IO_ERROR,
-            FT_INSUFFICIENT_RESOURCES,
-            FT_INVALID_PARAMETER,
-            FT_INVALID_BAUD_RATE,
-            FT_DEVICE_NOT_OPENED_FOR_ERASE,
-            FT_DEVICE_NOT_OPENED_FOR_WRITE,
-            FT_FAILED_TO_WRITE_DEVICE,
-            FT_EEPROM_READ_FAILED,
-            FT_EEPROM_WRITE_FAILED,
-            FT_EEPROM_ERASE_FAILED,
-            FT_EEPROM_NOT_PRESENT,
-            FT_EEPROM_NOT_PROGRAMMED,
-            FT_INVALID_ARGS,
-            FT_OTHER_ERROR
+            FT_INVALID_PARAMETER
         }
 
         public class FT_DATA_BITS
         {
-            public const byte FT_BITS_7 = 7;
             public const byte FT_BITS_8 = 8;
         }
 
         public class FT_STOP_BITS
         {
             public const byte FT_STOP_BITS_1 = 0;
-            public const byte FT_STOP_BITS_2 = 2;
         }
 
         public class FT_PARITY
         {
             public const byte FT_PARITY_NONE = 0;
-            public const byte FT_PARITY_ODD = 1;
-            public const byte FT_PARITY_EVEN = 2;
         }
 
         public class FT_PURGE
@@ -63,12 +46,7 @@ namespace FTD2XX_NET
 
         public class FT_DEVICE_INFO_NODE
         {
-            public UInt32 Flags;
-            public UInt32 ID;
-            public UInt32 LocId;
-            public string SerialNumber;
             public string Description;
-            public IntPtr ftHandle;
         }
 
         private static readonly object writeLock = new object();
@@ -108,8 +86,6 @@ namespace FTD2XX_NET
             {
                 devicelist[i] = new FT_DEVICE_INFO_NODE();
                 devicelist[i].Description = descriptions[i];
-                devicelist[i].SerialNumber = "STANDIN" + i.ToString();
-                devicelist[i].LocId = (UInt32)i;
             }
             return FT_STATUS.FT_OK;
         }
