@@ -4,7 +4,8 @@
 // FTDI_DEVICES:
 //   devices.txt  one device description a line; line N (from 0) is device index N.
 //                No variable or no file: no device attached.
-//   N.in         bytes device N sends to the program, read in order (a run may append).
+//   N.in         bytes device N sends to the program, read in order (a run may append);
+//                each byte is read once, however often the device is closed and reopened.
 //   N.out        every Write to device N is appended here.
 // Opening an index that is not listed, or writing to a device that is not open, fails.
 using System;
@@ -50,8 +51,14 @@ namespace FTD2XX_NET
         }
 
         private static readonly object writeLock = new object();
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, long> readPositions = new System.Collections.Concurrent.ConcurrentDictionary<string, long>();
         private int openIndex = -1;
-        private long readPosition = 0;
+
+        private long readPosition
+        {
+            get { return readPositions.GetOrAdd(DeviceFile(".in"), 0); }
+            set { readPositions[DeviceFile(".in")] = value; }
+        }
 
         private static string Folder
         {
@@ -95,7 +102,6 @@ namespace FTD2XX_NET
             if (index >= Descriptions().Length)
                 return FT_STATUS.FT_DEVICE_NOT_FOUND;
             openIndex = (int)index;
-            readPosition = 0;
             return FT_STATUS.FT_OK;
         }
 

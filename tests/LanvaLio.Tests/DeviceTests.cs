@@ -51,6 +51,29 @@ namespace LanvaLio.Tests
             }
         }
 
+        [Fact]
+        public void InputReadBeforeTheDevicesCloseIsNotReadAgainWhenTheyReopen()
+        {
+            using (var rig = new TestRig("ELITE AP4000 USB"))
+            {
+                rig.WriteNetworkSettings();
+                rig.Start();
+                rig.SendFromSimulator("AVPWR:1");
+                Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1 && AP4000Info.IsCommunicating));
+                rig.AppendInput(0, 33, 0x28);   // HDG knob fast up: 0 + 10
+                Assert.True(rig.FlightControls.WaitFor("APHDGSEL=10"));
+
+                rig.SendFromSimulator("SIMSTOPPED:1");
+                Assert.True(TestRig.WaitFor(() => !AP4000Info.IsOpen && !AP4000Info.IsRunnerActive));
+                rig.SendFromSimulator("AVPWR:1");   // the devices open again
+                Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1 && AP4000Info.IsCommunicating));
+                rig.AppendInput(0, 33, 0x28);   // turned once more
+                Assert.True(rig.FlightControls.WaitFor("APHDGSEL=20") && TestRig.WaitFor(() => AllRead(AP4000Info.FTDIDevice)));
+                TestRig.Pump(200);
+                Assert.Equal(20, AP4000Dials.APHDGSEL);
+            }
+        }
+
         [Theory]
         [InlineData(new[] { "ELITE AP4000 E500" }, 0, 0, 0x00, "APHDG-=1")]                      // id 1000, mode HDG by default
         [InlineData(new[] { "ELITE AP4000 E500", "ELITE AP4000 E500" }, 1, 0, 0x09, "APHDG_C+=1")]  // second E500: unit 2
