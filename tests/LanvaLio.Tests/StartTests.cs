@@ -46,8 +46,11 @@ namespace LanvaLio.Tests
                 Assert.True(AP4000Info.IsOpen);
                 Assert.Equal("ELITE AP4000 USB (0) - OPEN", TestRig.Get<ListBox>(form, "lbDevicesConnected").Items[0]);
 
+                bool trayIconDisposed = false;      // else Mono finalizes it after the display is gone and the process fails
+                TestRig.Get<NotifyIcon>(form, "notifyIconTray").Disposed += (s, e) => trayIconDisposed = true;
                 TestRig.Get<ToolStripMenuItem>(form, "closeToolStripMenuItem").PerformClick();
                 TestRig.Pump(100);
+                Assert.True(trayIconDisposed);
                 Assert.False(AP4000Info.IsOpen);
                 Assert.False(ApplicationStatus.NetworkActive);
                 Assert.True(System.IO.File.Exists(rig.SettingsPath));
