@@ -18,12 +18,12 @@ namespace LanvaLio
         private static int toggle = 0;
         private static System.Media.SoundPlayer simpleSound = new System.Media.SoundPlayer("ADFTimerBeep.wav"); //timer sound
 
-        private static void timerUpdateAP4000_Elapsed(Object source, System.Timers.ElapsedEventArgs e)
+        internal static void timerUpdateAP4000_Elapsed(Object source, System.Timers.ElapsedEventArgs e)
         {
             updateDisplays();
         }
 
-        private static void timerADF_Elapsed(Object source, System.Timers.ElapsedEventArgs e)
+        internal static void timerADF_Elapsed(Object source, System.Timers.ElapsedEventArgs e)
         {
 
             bool update = false;
@@ -202,93 +202,91 @@ namespace LanvaLio
             Thread.CurrentThread.IsBackground = true;
             while (IsStarted)
             {
+                // every open unit first: a unit's handshake (COM/NAV) already writes to the others
+                AP4000Info.IsCommunicating |= AP4000Info.IsOpen;
+                AP4000ADFInfo.IsCommunicating |= AP4000ADFInfo.IsOpen;
+                AP4000AudioPanelInfo.IsCommunicating |= AP4000AudioPanelInfo.IsOpen;
+                AP4000AutoPilotInfo.IsCommunicating |= AP4000AutoPilotInfo.IsOpen;
+                AP4000COM1Info.IsCommunicating |= AP4000COM1Info.IsOpen;
+                AP4000COM2Info.IsCommunicating |= AP4000COM2Info.IsOpen;
+                AP4000DMEInfo.IsCommunicating |= AP4000DMEInfo.IsOpen;
+                AP4000GPS1Info.IsCommunicating |= AP4000GPS1Info.IsOpen;
+                AP4000GPS2Info.IsCommunicating |= AP4000GPS2Info.IsOpen;
+                AP4000HDGCRSInfo.IsCommunicating |= AP4000HDGCRSInfo.IsOpen;
+                AP4000XPNDRInfo.IsCommunicating |= AP4000XPNDRInfo.IsOpen;
+                AP4000CompassInfo.IsCommunicating |= AP4000CompassInfo.IsOpen;
+                AP4000E5001Info.IsCommunicating |= AP4000E5001Info.IsOpen;
+                AP4000E5002Info.IsCommunicating |= AP4000E5002Info.IsOpen;
+                AP4000GTN1Info.IsCommunicating |= AP4000GTN1Info.IsOpen;
+                AP4000GTN2Info.IsCommunicating |= AP4000GTN2Info.IsOpen;
+                AP4000EFIS1Info.IsCommunicating |= AP4000EFIS1Info.IsOpen;
+                AP4000EFIS2Info.IsCommunicating |= AP4000EFIS2Info.IsOpen;
                 if (AP4000Info.IsOpen)
                 {
-                    AP4000Info.IsCommunicating = true;
                     readInput();
                 }
                 if (AP4000ADFInfo.IsOpen)
                 {
-                    AP4000ADFInfo.IsCommunicating = true;
                     AP4000ADF.readInput();
                 }
                 if (AP4000AudioPanelInfo.IsOpen)
                 {
-                    AP4000AudioPanelInfo.IsCommunicating = true;
                     AP4000AudioPanel.readInput();
                 }
                 if (AP4000AutoPilotInfo.IsOpen)
                 {
-                    AP4000AutoPilotInfo.IsCommunicating = true;
                     AP4000AutoPilot.readInput();
                 }
                 if (AP4000COM1Info.IsOpen)
                 {
-                    AP4000COM1Info.IsCommunicating = true;
                     AP4000COM1.readInput();
                 }
                 if (AP4000COM2Info.IsOpen)
                 {
-                    AP4000COM2Info.IsCommunicating = true;
                     AP4000COM2.readInput();
                 }
                 if (AP4000DMEInfo.IsOpen)
                 {
-                    AP4000DMEInfo.IsCommunicating = true;
                     AP4000DME.readInput();
                 }
                 if (AP4000GPS1Info.IsOpen)
                 {
-                    AP4000GPS1Info.IsCommunicating = true;
                     AP4000GPS1.readInput();
                 }
                 if (AP4000GPS2Info.IsOpen)
                 {
-                    AP4000GPS2Info.IsCommunicating = true;
                     AP4000GPS2.readInput();
                 }
                 if (AP4000HDGCRSInfo.IsOpen)
                 {
-                    AP4000HDGCRSInfo.IsCommunicating = true;
                     AP4000HDGCRS.readInput();
                 }
                 if (AP4000XPNDRInfo.IsOpen)
                 {
-                    AP4000XPNDRInfo.IsCommunicating = true;
                     AP4000XPNDR.readInput();
-                }
-                if (AP4000CompassInfo.IsOpen)
-                {
-                    AP4000CompassInfo.IsCommunicating = true;
                 }
                 if (AP4000E5001Info.IsOpen)
                 {
-                    AP4000E5001Info.IsCommunicating = true;
                     AP4000E5001.readInput();
                 }
                 if (AP4000E5002Info.IsOpen)
                 {
-                    AP4000E5002Info.IsCommunicating = true;
                     AP4000E5002.readInput();
                 }
                 if (AP4000GTN1Info.IsOpen)
                 {
-                    AP4000GTN1Info.IsCommunicating = true;
                     AP4000GTN1.readInput();
                 }
                 if (AP4000GTN2Info.IsOpen)
                 {
-                    AP4000GTN2Info.IsCommunicating = true;
                     AP4000GTN2.readInput();
                 }
                 if (AP4000EFIS1Info.IsOpen)
                 {
-                    AP4000EFIS1Info.IsCommunicating = true;
                     AP4000EFIS1.readInput();
                 }
                 if (AP4000EFIS2Info.IsOpen)
                 {
-                    AP4000EFIS2Info.IsCommunicating = true;
                     AP4000EFIS2.readInput();
                 }
                 Thread.Sleep(10);
@@ -433,6 +431,8 @@ namespace LanvaLio
                     System.Windows.Forms.MessageBox.Show("Failed to close device (Error " + AP4000ADFInfo.ftStatus.ToString() + ")");
                     return;
                 }
+                AP4000.ADFTimer.Elapsed -= new System.Timers.ElapsedEventHandler(AP4000.timerADF_Elapsed);
+                AP4000.timerUpdateAP4000.Elapsed -= new System.Timers.ElapsedEventHandler(AP4000.timerUpdateAP4000_Elapsed);
                 AP4000ADFInfo.IsOpen = false;
             }
         }

@@ -125,6 +125,46 @@ namespace LanvaLio.Tests
             }
         }
 
+        [Fact]
+        public void AdfUnitFlightTimerKeepsOneSecondASecondAfterTheSimulatorRestarts()
+        {
+            using (var rig = new TestRig("ELITE AP4000 ADF USB"))
+            {
+                rig.WriteNetworkSettings();
+                File.AppendAllLines(rig.SettingsPath, new[] { "[Buttons]", "FlightTimerDisp=MM:SS" });
+                rig.Start();
+                rig.SendFromSimulator("AVPWR:1");
+                Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1 && AP4000ADFInfo.IsCommunicating));
+                rig.AppendInput(0, 0x36, 0x02);   // ADF MODE: flight timer
+                Assert.True(TestRig.WaitFor(() => AP4000SwitchValues.ADFDisplayMode == 1));
+
+                rig.SendFromSimulator("SIMSTOPPED:1");
+                Assert.True(TestRig.WaitFor(() => !AP4000ADFInfo.IsOpen && !AP4000Info.IsRunnerActive));
+                int seen = rig.Output(0).Length;
+                rig.SendFromSimulator("AVPWR:1");
+                System.Func<int> shown = () => Registers(rig.Output(0), seen).Where(r => r.Key == 0x48).Select(r => r.Value[2] * 60 + r.Value[3]).LastOrDefault();
+                Assert.True(TestRig.WaitFor(() => shown() >= 2));
+                int first = shown();
+                TestRig.Pump(4000);
+                Assert.InRange(shown() - first, 3, 5);   // one second a second, not two
+            }
+        }
+
+        [Fact]
+        public void FirstDatagramReachesEverySeparateUnitWhileTheComNavUnitsInputIsHandled()
+        {
+            using (var rig = new TestRig("ELITE AP4000 COM/NAV USB", "ELITE AP4000 DME USB", "ELITE AP4000 Transponder USB", "ELITE Stby Compass Display USB"))
+            {
+                rig.WriteNetworkSettings();
+                rig.Start();
+                // waiting when the first datagram opens the COM/NAV unit: its handshake (COM 1) and many strobe flips
+                rig.AppendInput(0, new byte[] { 111, 128 }.Concat(Enumerable.Repeat(new byte[] { 20, 0x08, 20, 0x00 }, 20000).SelectMany(b => b)).ToArray());
+                rig.SendFromSimulator("AVPWR:1|HDG:123.4");
+                Assert.True(TestRig.WaitFor(() => Registers(rig.Output(1), 0).Any() && Registers(rig.Output(2), 0).Any() && Shows(rig, 3, 0, 0x51, 1, 0, 0x04, 0xD3), 10000));
+                Assert.Contains(Registers(rig.Output(0), 0), r => r.Key == 0x4C);
+            }
+        }
+
         /// <summary>Settings pointing at the rig, the program started (Running), a first datagram that opens the
         /// devices and starts their threads, and every open unit communicating.</summary>
         private static TestRig Started(string[] settings, params string[] devices)
