@@ -30,6 +30,7 @@ namespace LanvaLio.Tests
         public readonly int ListenPort;
         private readonly System.Windows.Forms.Timer messageBoxCloser = new System.Windows.Forms.Timer();
         public frmMain Form;
+        private readonly List<frmMain> startedForms = new List<frmMain>();
 
         public TestRig(params string[] devices)
         {
@@ -72,6 +73,7 @@ namespace LanvaLio.Tests
         public frmMain Start()
         {
             Form = new frmMain();
+            startedForms.Add(Form);
             Form.Show();
             Pump(300);
             return Form;
@@ -191,6 +193,10 @@ namespace LanvaLio.Tests
         public void Dispose()
         {
             messageBoxCloser.Stop();
+            // the form's own timers are plain fields, not in components: the program's one form ends with the process, every form a test started (closed or not) must stop them
+            foreach (frmMain started in startedForms)
+                foreach (FieldInfo field in typeof(frmMain).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(System.Windows.Forms.Timer)))
+                    ((System.Windows.Forms.Timer)field.GetValue(started)).Dispose();
             if (Form != null && !Form.IsDisposed)
             {
                 Form.Close();
