@@ -195,8 +195,8 @@ namespace LanvaLio.Tests
             messageBoxCloser.Stop();
             // the form's own timers are plain fields, not in components: the program's one form ends with the process, every form a test started (closed or not) must stop them
             foreach (frmMain started in startedForms)
-                foreach (FieldInfo field in typeof(frmMain).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(System.Windows.Forms.Timer)))
-                    ((System.Windows.Forms.Timer)field.GetValue(started)).Dispose();
+                foreach (string timer in new[] { "timerCalibrate", "timerDebounce", "timerHobbs" })
+                    Get<System.Windows.Forms.Timer>(started, timer).Dispose();
             if (Form != null && !Form.IsDisposed)
             {
                 Form.Close();
