@@ -297,8 +297,8 @@ namespace LanvaLio
 			{
 				cbReverseThrottle.Visible = false;
 				btnSetRevThrust.Visible = true;
-				srsThrottleLeft.Value2 = (int)ProPanelCalibration.ThrottleLeftDetent;
-				srsThrottleRight.Value2 = (int)ProPanelCalibration.ThrottleRightDetent;
+				srsThrottleLeft.Value2 = (int)( ProPanelInfo.IsOpen || AP4000ThrottleInfo.IsOpen || ! ProPanel3Info.IsOpen ? ProPanelCalibration.ThrottleLeftDetent : ProPanel3Calibration.ThrottleLeftDetent );
+				srsThrottleRight.Value2 = (int)( ProPanelInfo.IsOpen || AP4000ThrottleInfo.IsOpen || ! ProPanel3Info.IsOpen ? ProPanelCalibration.ThrottleRightDetent : ProPanel3Calibration.ThrottleRightDetent );
 				ProPanelInfo.ThrottleType = "TURBO";
 				ProPanel3Info.ThrottleType = "TURBO";
 			}
@@ -307,8 +307,8 @@ namespace LanvaLio
 			{
 				cbReverseThrottle.Visible = false;
 				btnSetRevThrust.Visible = true;
-				srsThrottleLeft.Value2 = (int)ProPanelCalibration.ThrottleLeftDetent;
-				srsThrottleRight.Value2 = (int)ProPanelCalibration.ThrottleRightDetent;
+				srsThrottleLeft.Value2 = (int)( ProPanelInfo.IsOpen || AP4000ThrottleInfo.IsOpen || ! ProPanel3Info.IsOpen ? ProPanelCalibration.ThrottleLeftDetent : ProPanel3Calibration.ThrottleLeftDetent );
+				srsThrottleRight.Value2 = (int)( ProPanelInfo.IsOpen || AP4000ThrottleInfo.IsOpen || ! ProPanel3Info.IsOpen ? ProPanelCalibration.ThrottleRightDetent : ProPanel3Calibration.ThrottleRightDetent );
 				ProPanelInfo.ThrottleType = "JET";
 				ProPanel3Info.ThrottleType = "JET";
 			}

@@ -25,6 +25,7 @@ namespace LanvaLio
             {
                 sTemp = lbDevicesConnected.Items[i].ToString();
                 sTemp = sTemp.Replace(" - OPEN", "");
+                lbDevicesConnected.Items[i] = sTemp;
 
                 if (sTemp.IndexOf(RudderInfo.Description) > -1)
                 {
