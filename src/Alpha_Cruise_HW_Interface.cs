@@ -15,21 +15,25 @@ namespace LanvaLio {
                     AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.SetBaudRate(38400U);
                     if (AP4000HDGCRSInfo.ftStatus != 0) {
                         MessageBox.Show("Failed to set baud rate (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                        AP4000HDGCRSInfo.FTDIDevice.Close();
                     }
                     else {
                         AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.SetDataCharacteristics(8, 0, 0);
                         if (AP4000HDGCRSInfo.ftStatus != 0) {
                             MessageBox.Show("Failed to set data characteristics (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                            AP4000HDGCRSInfo.FTDIDevice.Close();
                         }
                         else {
                             AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.SetCharacters(0, false, 0, false);
                             if (AP4000HDGCRSInfo.ftStatus != 0) {
                                 MessageBox.Show("Failed to set characters (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                                AP4000HDGCRSInfo.FTDIDevice.Close();
                             }
                             else {
                                 AP4000HDGCRSInfo.ftStatus = AP4000HDGCRSInfo.FTDIDevice.Purge(3U);
                                 if (AP4000HDGCRSInfo.ftStatus != 0) {
                                     MessageBox.Show("Failed to purge (Error " + AP4000HDGCRSInfo.ftStatus.ToString() + ")");
+                                    AP4000HDGCRSInfo.FTDIDevice.Close();
                                 }
                                 else {
                                     AP4000HDGCRSInfo.IsOpen = true;
@@ -61,6 +65,7 @@ namespace LanvaLio {
             uint bytesRead = 0U;
             uint BytesReceived = 0U;
             AP4000HDGCRSInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
+            BytesReceived -= BytesReceived % 2; // a pair's first byte waits in the device until its second arrives
             if (BytesReceived > 0U) {
                 byte[] RecvValue = new byte[(int)BytesReceived];
                 AP4000HDGCRSInfo.FTDIDevice.Read(RecvValue, BytesReceived, ref bytesRead);

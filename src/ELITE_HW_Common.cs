@@ -24,21 +24,25 @@ namespace LanvaLio {
                     AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.SetBaudRate(38400U);
                     if (AP4000XPNDRInfo.ftStatus != 0) {
                         System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
+                        AP4000XPNDRInfo.FTDIDevice.Close();
                     }
                     else {
                         AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.SetDataCharacteristics(8, 0, 0);
                         if (AP4000XPNDRInfo.ftStatus != 0) {
                             System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
+                            AP4000XPNDRInfo.FTDIDevice.Close();
                         }
                         else {
                             AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.SetCharacters(0, false, 0, false);
                             if (AP4000XPNDRInfo.ftStatus != 0) {
                                 System.Windows.Forms.MessageBox.Show("Failed to set characters (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
+                                AP4000XPNDRInfo.FTDIDevice.Close();
                             }
                             else {
                                 AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.Purge(3U);
                                 if (AP4000XPNDRInfo.ftStatus != 0) {
                                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
+                                    AP4000XPNDRInfo.FTDIDevice.Close();
                                 }
                                 else {
                                     AP4000XPNDRInfo.IsOpen = true;
@@ -76,6 +80,7 @@ namespace LanvaLio {
             uint bytesRead = 0U;
             uint BytesReceived = 0U;
             AP4000XPNDRInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
+            BytesReceived -= BytesReceived % 2; // a pair's first byte waits in the device until its second arrives
             if (BytesReceived > 0U) {
                 byte[] RecvValue = new byte[(int)BytesReceived];
                 AP4000XPNDRInfo.FTDIDevice.Read(RecvValue, BytesReceived, ref bytesRead);

@@ -160,6 +160,8 @@ namespace LanvaLio
             if (instance != null)
             {
                 AP4000Info.IsRunnerActive = false;
+                instance.Stop();
+                instance.AP4000Thread.Join(1000);//the thread marks open units communicating until it ends
                 AP4000Info.IsCommunicating = false;
                 AP4000ADFInfo.IsCommunicating = false;
                 AP4000AudioPanelInfo.IsCommunicating = false;
@@ -177,7 +179,7 @@ namespace LanvaLio
                 AP4000GTN2Info.IsCommunicating = false;
                 AP4000EFIS1Info.IsCommunicating = false;
                 AP4000EFIS2Info.IsCommunicating = false;
-                instance.Stop();
+                AP4000CompassInfo.IsCommunicating = false;
             }
         }
 
@@ -386,6 +388,7 @@ namespace LanvaLio
                 if (AP4000ADFInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + AP4000ADFInfo.ftStatus.ToString() + ")");
+                    AP4000ADFInfo.FTDIDevice.Close();
                     return;
                 }
 
@@ -395,6 +398,7 @@ namespace LanvaLio
                 if (AP4000ADFInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + AP4000ADFInfo.ftStatus.ToString() + ")");
+                    AP4000ADFInfo.FTDIDevice.Close();
                     return;
                 }
 
@@ -403,6 +407,7 @@ namespace LanvaLio
                 if (AP4000ADFInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set characters (Error " + AP4000ADFInfo.ftStatus.ToString() + ")");
+                    AP4000ADFInfo.FTDIDevice.Close();
                     return;
                 }
 
@@ -411,6 +416,7 @@ namespace LanvaLio
                 if (AP4000ADFInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000ADFInfo.ftStatus.ToString() + ")");
+                    AP4000ADFInfo.FTDIDevice.Close();
                     return;
                 }
                 AP4000ADFInfo.IsOpen = true;
@@ -474,6 +480,7 @@ namespace LanvaLio
             UInt32 BytesRead = 0;
             UInt32 BytesReceived = 0;
             AP4000ADFInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
+            BytesReceived -= BytesReceived % 2;//a pair's first byte waits in the device until its second arrives
             if (BytesReceived > 0)
             {
                 InputData = new byte[BytesReceived];
@@ -542,6 +549,7 @@ namespace LanvaLio
                 if (AP4000AudioPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + AP4000AudioPanelInfo.ftStatus.ToString() + ")");
+                    AP4000AudioPanelInfo.FTDIDevice.Close();
                     return;
                 }
 
@@ -551,6 +559,7 @@ namespace LanvaLio
                 if (AP4000AudioPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + AP4000AudioPanelInfo.ftStatus.ToString() + ")");
+                    AP4000AudioPanelInfo.FTDIDevice.Close();
                     return;
                 }
 
@@ -559,6 +568,7 @@ namespace LanvaLio
                 if (AP4000AudioPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set characters (Error " + AP4000AudioPanelInfo.ftStatus.ToString() + ")");
+                    AP4000AudioPanelInfo.FTDIDevice.Close();
                     return;
                 }
 
@@ -567,6 +577,7 @@ namespace LanvaLio
                 if (AP4000AudioPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000AudioPanelInfo.ftStatus.ToString() + ")");
+                    AP4000AudioPanelInfo.FTDIDevice.Close();
                     return;
                 }
                 AP4000AudioPanelInfo.IsOpen = true;
@@ -620,6 +631,7 @@ namespace LanvaLio
             UInt32 BytesRead = 0;
             UInt32 BytesReceived = 0;
             AP4000AudioPanelInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
+            BytesReceived -= BytesReceived % 2;//a pair's first byte waits in the device until its second arrives
             if (BytesReceived > 0)
             {
                 InputData = new byte[BytesReceived];
@@ -686,6 +698,7 @@ namespace LanvaLio
                 if (AP4000AutoPilotInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + AP4000AutoPilotInfo.ftStatus.ToString() + ")");
+                    AP4000AutoPilotInfo.FTDIDevice.Close();
                     return;
                 }
 
@@ -695,6 +708,7 @@ namespace LanvaLio
                 if (AP4000AutoPilotInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + AP4000AutoPilotInfo.ftStatus.ToString() + ")");
+                    AP4000AutoPilotInfo.FTDIDevice.Close();
                     return;
                 }
 
@@ -703,6 +717,7 @@ namespace LanvaLio
                 if (AP4000AutoPilotInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set characters (Error " + AP4000AutoPilotInfo.ftStatus.ToString() + ")");
+                    AP4000AutoPilotInfo.FTDIDevice.Close();
                     return;
                 }
 
@@ -711,6 +726,7 @@ namespace LanvaLio
                 if (AP4000AutoPilotInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000AutoPilotInfo.ftStatus.ToString() + ")");
+                    AP4000AutoPilotInfo.FTDIDevice.Close();
                     return;
                 }
                 AP4000AutoPilotInfo.IsOpen = true;
@@ -763,6 +779,7 @@ namespace LanvaLio
             UInt32 BytesRead = 0;
             UInt32 BytesReceived = 0;
             AP4000AutoPilotInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
+            BytesReceived -= BytesReceived % 2;//a pair's first byte waits in the device until its second arrives
             if (BytesReceived > 0)
             {
                 InputData = new byte[BytesReceived];
@@ -831,6 +848,7 @@ namespace LanvaLio
                 if (AP4000COM1Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + AP4000COM1Info.ftStatus.ToString() + ")");
+                    AP4000COM1Info.FTDIDevice.Close();
                     return;
                 }
 
@@ -840,6 +858,7 @@ namespace LanvaLio
                 if (AP4000COM1Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + AP4000COM1Info.ftStatus.ToString() + ")");
+                    AP4000COM1Info.FTDIDevice.Close();
                     return;
                 }
 
@@ -848,6 +867,7 @@ namespace LanvaLio
                 if (AP4000COM1Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to set characters (Error " + AP4000COM1Info.ftStatus.ToString() + ")");
+                    AP4000COM1Info.FTDIDevice.Close();
                     return;
                 }
 
@@ -856,6 +876,7 @@ namespace LanvaLio
                 if (AP4000COM1Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000COM1Info.ftStatus.ToString() + ")");
+                    AP4000COM1Info.FTDIDevice.Close();
                     return;
                 }
                 AP4000COM1Info.IsOpen = true;
@@ -908,6 +929,7 @@ namespace LanvaLio
             UInt32 BytesRead = 0;
             UInt32 BytesReceived = 0;
             AP4000COM1Info.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
+            BytesReceived -= BytesReceived % 2;//a pair's first byte waits in the device until its second arrives
             if (BytesReceived > 0)
             {
                 InputData = new byte[BytesReceived];

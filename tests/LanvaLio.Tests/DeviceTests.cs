@@ -31,7 +31,9 @@ namespace LanvaLio.Tests
                 Assert.True(rig.Commands.WaitFor("LSTRB+=1"));
                 rig.AppendInput(2, 41, 0x02);   // GNS430: NAV/COM key (id 401)
                 Assert.True(rig.Commands.WaitFor("XGS1NAVCOM=1"));
-                rig.AppendInput(0, 33, 0x28);   // stack: HDG knob fast up, 355 + 10 wraps to 5
+                rig.AppendInput(0, 33);         // stack: HDG knob fast up, its pair split across two reads
+                TestRig.Pump(200);
+                rig.AppendInput(0, 0x28);       // 355 + 10 wraps to 5
                 Assert.True(rig.FlightControls.WaitFor("APHDGSEL=5"));
 
                 rig.SendFromSimulator("SIMSTOPPED:1");
