@@ -101,6 +101,7 @@ namespace LanvaLio
             UInt32 BytesRead = 0;
             UInt32 BytesReceived = 0;
             AP4000COM2Info.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
+            BytesReceived -= BytesReceived % 2;//a pair's first byte waits in the device until its second arrives
             if (BytesReceived > 0)
             {
                 InputData = new byte[BytesReceived];
