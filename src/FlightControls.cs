@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace LanvaLio
 {
@@ -289,7 +290,7 @@ namespace LanvaLio
         /// </summary>
         internal static double sendAxis(string id, double value)
         {
-            UDPClientFltCtrls.SendData(id + "=" + value.ToString());
+            UDPClientFltCtrls.SendData(id + "=" + value.ToString(CultureInfo.InvariantCulture));
             return value;
         }
     }

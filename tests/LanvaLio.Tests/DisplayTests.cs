@@ -208,5 +208,25 @@ namespace LanvaLio.Tests
             }
             return registers;
         }
+
+        [Fact]
+        public void DecimalsFromTheSimulatorShowTheSameOnACommaDecimalMachine()
+        {
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture, threadCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (var rig = Started(new string[0], "ELITE AP4000 USB", "ELITE Stby Compass Display USB"))
+                {
+                    rig.SendFromSimulator("AVPWR:1|NAV1:11330|YN1:1|DIS1:12.5|DMFR:11000|HDG:123.4");
+                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0, 125, 113, 30) && Shows(rig, Unit, 0, 0x51, 1, 0, 0x04, 0xD3)));
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = culture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = threadCulture;
+            }
+        }
     }
 }

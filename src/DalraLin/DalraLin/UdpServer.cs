@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -242,7 +243,8 @@ namespace LanvaLio
                 else
                 {
                     stopped = true;
-                    client.Close();
+                    if (client != null)
+                        client.Close();
                 }
             }
         }
@@ -387,7 +389,7 @@ namespace LanvaLio
                 {
                     ValuePair = line.Split(':');
 
-                    if (!ApplicationStatus.FlightSimulatorRunning)
+                    if (!ApplicationStatus.FlightSimulatorRunning && string.Compare(ValuePair[0], StringSIMStopped) != 0)
                     {
                         try
                         {
@@ -465,8 +467,8 @@ namespace LanvaLio
                     {
                         try
                         {
-                            ProPanelFlightControlValues.PropMax = double.Parse(ValuePair[1]);
-                            ProPanel3FlightControlValues.PropMax = double.Parse(ValuePair[1]);
+                            ProPanelFlightControlValues.PropMax = double.Parse(ValuePair[1], CultureInfo.InvariantCulture);
+                            ProPanel3FlightControlValues.PropMax = double.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                         catch { }
                     }
@@ -475,8 +477,8 @@ namespace LanvaLio
                     {
                         try
                         {
-                            ProPanelFlightControlValues.PropMin = double.Parse(ValuePair[1]);
-                            ProPanel3FlightControlValues.PropMin = double.Parse(ValuePair[1]);
+                            ProPanelFlightControlValues.PropMin = double.Parse(ValuePair[1], CultureInfo.InvariantCulture);
+                            ProPanel3FlightControlValues.PropMin = double.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                         catch { }
                     }
@@ -487,11 +489,11 @@ namespace LanvaLio
                         {
                             if (ProPanelSwitchValues.BatteryMaster == 1 || ProPanel3SwitchValues.BatteryMaster == 1)
                             {
-                                if (Convert.ToDouble(ValuePair[1]) == 1)
+                                if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) == 1)
                                 {
                                     FrontGear = 2;
                                 }
-                                else if (Convert.ToDouble(ValuePair[1]) == 0)
+                                else if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) == 0)
                                 {
                                     FrontGear = 0;
                                 }
@@ -511,11 +513,11 @@ namespace LanvaLio
                         {
                             if (ProPanelSwitchValues.BatteryMaster == 1 || ProPanel3SwitchValues.BatteryMaster == 1)
                             {
-                                if (Convert.ToDouble(ValuePair[1]) == 1)
+                                if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) == 1)
                                 {
                                     LeftGear = 2;
                                 }
-                                else if (Convert.ToDouble(ValuePair[1]) == 0)
+                                else if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) == 0)
                                 {
                                     LeftGear = 0;
                                 }
@@ -535,11 +537,11 @@ namespace LanvaLio
                         {
                             if (ProPanelSwitchValues.BatteryMaster == 1 || ProPanel3SwitchValues.BatteryMaster == 1)
                             {
-                                if (Convert.ToDouble(ValuePair[1]) == 1)
+                                if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) == 1)
                                 {
                                     RightGear = 2;
                                 }
-                                else if (Convert.ToDouble(ValuePair[1]) == 0)
+                                else if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) == 0)
                                 {
                                     RightGear = 0;
                                 }
@@ -566,7 +568,7 @@ namespace LanvaLio
                     {
                         if (ProPanel3Info.IsOpen)
                         {
-                            ProPanel3.setTrimLED(ProPanel3SwitchValues.BatteryMaster == 1, double.Parse(ValuePair[1]));
+                            ProPanel3.setTrimLED(ProPanel3SwitchValues.BatteryMaster == 1, double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
                         }
                     }
 
@@ -765,9 +767,9 @@ namespace LanvaLio
                                 {
                                     if (AP4000SwitchValues.Nav1Mode833 == 1)
                                     {
-                                        if (AP4000InputValues.VOR1BRG != (int)Math.Round(double.Parse(ValuePair[1])))
+                                        if (AP4000InputValues.VOR1BRG != (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture)))
                                         {
-                                            AP4000InputValues.VOR1BRG = (int)Math.Round(double.Parse(ValuePair[1]));
+                                            AP4000InputValues.VOR1BRG = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
 
                                             int keypadVal = AP4000InputValues.VOR1BRG >> 8;
                                             int encoderVal = AP4000InputValues.VOR1BRG & 0xFF;
@@ -787,7 +789,7 @@ namespace LanvaLio
                                     }
                                     else if (AP4000SwitchValues.Nav1Mode833 == 2)
                                     {
-                                        int val = (int)Math.Round(double.Parse(ValuePair[1]));
+                                        int val = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
                                         val += 180;
                                         if (val > 360)
                                             val -= 360;
@@ -813,9 +815,9 @@ namespace LanvaLio
                                 }
                                 else if (AP4000SwitchValues.Nav1Mode == 1)
                                 {
-                                    if (AP4000InputValues.VOR1BRG != (int)Math.Round(double.Parse(ValuePair[1])))
+                                    if (AP4000InputValues.VOR1BRG != (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture)))
                                     {
-                                        AP4000InputValues.VOR1BRG = (int)Math.Round(double.Parse(ValuePair[1]));
+                                        AP4000InputValues.VOR1BRG = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
 
                                         int keypadVal = AP4000InputValues.VOR1BRG >> 8;
                                         int encoderVal = AP4000InputValues.VOR1BRG & 0xFF;
@@ -847,9 +849,9 @@ namespace LanvaLio
                                 {
                                     if (AP4000SwitchValues.Nav2Mode833 == 1)
                                     {
-                                        if (AP4000InputValues.VOR2BRG != (int)Math.Round(double.Parse(ValuePair[1])))
+                                        if (AP4000InputValues.VOR2BRG != (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture)))
                                         {
-                                            AP4000InputValues.VOR2BRG = (int)Math.Round(double.Parse(ValuePair[1]));
+                                            AP4000InputValues.VOR2BRG = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
 
                                             int keypadVal = AP4000InputValues.VOR2BRG >> 8;
                                             int encoderVal = AP4000InputValues.VOR2BRG & 0xFF;
@@ -869,7 +871,7 @@ namespace LanvaLio
                                     }
                                     else if (AP4000SwitchValues.Nav2Mode833 == 2)
                                     {
-                                        int val = (int)Math.Round(double.Parse(ValuePair[1]));
+                                        int val = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
                                         val += 180;
                                         if (val > 360)
                                             val -= 360;
@@ -895,9 +897,9 @@ namespace LanvaLio
                                 }
                                 else if (AP4000SwitchValues.Nav2Mode == 1)
                                 {
-                                    if (AP4000InputValues.VOR2BRG != (int)Math.Round(double.Parse(ValuePair[1])))
+                                    if (AP4000InputValues.VOR2BRG != (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture)))
                                     {
-                                        AP4000InputValues.VOR2BRG = (int)Math.Round(double.Parse(ValuePair[1]));
+                                        AP4000InputValues.VOR2BRG = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
 
                                         int keypadVal = AP4000InputValues.VOR2BRG >> 8;
                                         int encoderVal = AP4000InputValues.VOR2BRG & 0xFF;
@@ -1111,7 +1113,7 @@ namespace LanvaLio
                         {
                             if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.DMESource != 2)
                             {
-                                AP4000InputValues.DMENAV1_NM = float.Parse(ValuePair[1]);
+                                AP4000InputValues.DMENAV1_NM = float.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                             }
                         }
                         catch { }
@@ -1123,7 +1125,7 @@ namespace LanvaLio
                         {
                             if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.DMESource != 2)
                             {
-                                AP4000InputValues.DMENAV1_MIN = (int)Math.Round(double.Parse(ValuePair[1]));
+                                AP4000InputValues.DMENAV1_MIN = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
                             }
                         }
                         catch { }
@@ -1135,7 +1137,7 @@ namespace LanvaLio
                         {
                             if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.DMESource != 2)
                             {
-                                AP4000InputValues.DMENAV1_KTS = (int)Math.Round(double.Parse(ValuePair[1]));
+                                AP4000InputValues.DMENAV1_KTS = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
                             }
                         }
                         catch { }
@@ -1159,7 +1161,7 @@ namespace LanvaLio
                         {
                             if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.DMESource != 2)
                             {
-                                AP4000InputValues.DMENAV2_NM = float.Parse(ValuePair[1]);
+                                AP4000InputValues.DMENAV2_NM = float.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                             }
                         }
                         catch { }
@@ -1171,7 +1173,7 @@ namespace LanvaLio
                         {
                             if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.DMESource != 2)
                             {
-                                AP4000InputValues.DMENAV2_MIN = (int)Math.Round(double.Parse(ValuePair[1]));
+                                AP4000InputValues.DMENAV2_MIN = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
                             }
                         }
                         catch { }
@@ -1183,7 +1185,7 @@ namespace LanvaLio
                         {
                             if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.DMESource != 2)
                             {
-                                AP4000InputValues.DMENAV2_KTS = (int)Math.Round(double.Parse(ValuePair[1]));
+                                AP4000InputValues.DMENAV2_KTS = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
                             }
                         }
                         catch { }
@@ -1207,7 +1209,7 @@ namespace LanvaLio
                         {
                             if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.DMESource != 2)
                             {
-                                AP4000InputValues.DMEDME_NM = float.Parse(ValuePair[1]);
+                                AP4000InputValues.DMEDME_NM = float.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                             }
                         }
                         catch { }
@@ -1219,7 +1221,7 @@ namespace LanvaLio
                         {
                             if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.DMESource != 2)
                             {
-                                AP4000InputValues.DMEDME_MIN = (int)Math.Round(double.Parse(ValuePair[1]));
+                                AP4000InputValues.DMEDME_MIN = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
                             }
                         }
                         catch { }
@@ -1231,7 +1233,7 @@ namespace LanvaLio
                         {
                             if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.DMESource != 2)
                             {
-                                AP4000InputValues.DMEDME_KTS = (int)Math.Round(double.Parse(ValuePair[1]));
+                                AP4000InputValues.DMEDME_KTS = (int)Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture));
                             }
                         }
                         catch { }
@@ -1254,7 +1256,7 @@ namespace LanvaLio
 
                     if (string.Compare(ValuePair[0], StringALTSEL) == 0)
                     {
-                        int alt = (int)(Math.Round(Math.Round(double.Parse(ValuePair[1])) / 100) * 100);
+                        int alt = (int)(Math.Round(Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture)) / 100) * 100);
                         if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.APSelectMode == 0 && AP4000InputValues.AP_ALTSEL != alt && !AP4000SwitchValues.dialPresetbusy)
                         {
                             AP4000.setAudioPanelDisplayNumbers("ALT", alt);
@@ -1265,7 +1267,7 @@ namespace LanvaLio
                     }
                     else if (string.Compare(ValuePair[0], StringVVISEL) == 0)
                     {
-                        int vvi = (int)(Math.Round(double.Parse(ValuePair[1])));
+                        int vvi = (int)(Math.Round(double.Parse(ValuePair[1], CultureInfo.InvariantCulture)));
                         if (AP4000InputValues.AVIONICS_PWR == 1 && AP4000SwitchValues.APSelectMode == 1 && AP4000InputValues.AP_VVISEL != vvi && !AP4000SwitchValues.dialPresetbusy)
                         {
                             AP4000.setAudioPanelDisplayNumbers("VS", vvi);
@@ -1580,65 +1582,65 @@ namespace LanvaLio
                     }
                     else if (string.Compare(ValuePair[0], StringN1OBS) == 0)
                     {
-                        if (float.Parse(ValuePair[1]) != AP4000Dials.NAV1OBS)
+                        if (float.Parse(ValuePair[1], CultureInfo.InvariantCulture) != AP4000Dials.NAV1OBS)
                         {
-                            AP4000Dials.NAV1OBS = float.Parse(ValuePair[1]);
+                            AP4000Dials.NAV1OBS = float.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringN2OBS) == 0)
                     {
-                        if (float.Parse(ValuePair[1]) != AP4000Dials.NAV2OBS)
+                        if (float.Parse(ValuePair[1], CultureInfo.InvariantCulture) != AP4000Dials.NAV2OBS)
                         {
-                            AP4000Dials.NAV2OBS = float.Parse(ValuePair[1]);
+                            AP4000Dials.NAV2OBS = float.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringHSICRS) == 0)
                     {
-                        if (float.Parse(ValuePair[1]) != AP4000Dials.HSICRS)
+                        if (float.Parse(ValuePair[1], CultureInfo.InvariantCulture) != AP4000Dials.HSICRS)
                         {
-                            AP4000Dials.HSICRS = float.Parse(ValuePair[1]);
+                            AP4000Dials.HSICRS = float.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringADFCRD) == 0)
                     {
-                        if (float.Parse(ValuePair[1]) != AP4000Dials.ADFCRD)
+                        if (float.Parse(ValuePair[1], CultureInfo.InvariantCulture) != AP4000Dials.ADFCRD)
                         {
-                            AP4000Dials.ADFCRD = float.Parse(ValuePair[1]);
+                            AP4000Dials.ADFCRD = float.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringAPHDGSEL) == 0)
                     {
-                        if (float.Parse(ValuePair[1]) != AP4000Dials.APHDGSEL)
+                        if (float.Parse(ValuePair[1], CultureInfo.InvariantCulture) != AP4000Dials.APHDGSEL)
                         {
-                            AP4000Dials.APHDGSEL = float.Parse(ValuePair[1]);
+                            AP4000Dials.APHDGSEL = float.Parse(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringESINGLE) == 0)
                     {
-                        if (Convert.ToDouble(ValuePair[1]) != AP4000SwitchValues.ESingleArrow)
+                        if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) != AP4000SwitchValues.ESingleArrow)
                         {
-                            AP4000SwitchValues.ESingleArrow = Convert.ToDouble(ValuePair[1]);
+                            AP4000SwitchValues.ESingleArrow = Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringESINGLE_C) == 0)
                     {
-                        if (Convert.ToDouble(ValuePair[1]) != AP4000SwitchValues.ESingleArrow_C)
+                        if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) != AP4000SwitchValues.ESingleArrow_C)
                         {
-                            AP4000SwitchValues.ESingleArrow_C = Convert.ToDouble(ValuePair[1]);
+                            AP4000SwitchValues.ESingleArrow_C = Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringEDBL) == 0)
                     {
-                        if (Convert.ToDouble(ValuePair[1]) != AP4000SwitchValues.EDoubleArrow)
+                        if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) != AP4000SwitchValues.EDoubleArrow)
                         {
-                            AP4000SwitchValues.EDoubleArrow = Convert.ToDouble(ValuePair[1]);
+                            AP4000SwitchValues.EDoubleArrow = Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringEDBL_C) == 0)
                     {
-                        if (Convert.ToDouble(ValuePair[1]) != AP4000SwitchValues.EDoubleArrow_C)
+                        if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) != AP4000SwitchValues.EDoubleArrow_C)
                         {
-                            AP4000SwitchValues.EDoubleArrow_C = Convert.ToDouble(ValuePair[1]);
+                            AP4000SwitchValues.EDoubleArrow_C = Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringERNG) == 0)
@@ -1685,9 +1687,9 @@ namespace LanvaLio
                     }
                     else if (string.Compare(ValuePair[0], StringEBRIGHT) == 0)
                     {
-                        if (Convert.ToDouble(ValuePair[1]) != AP4000SwitchValues.EBrightness)
+                        if (Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture) != AP4000SwitchValues.EBrightness)
                         {
-                            AP4000SwitchValues.EBrightness = Convert.ToDouble(ValuePair[1]);
+                            AP4000SwitchValues.EBrightness = Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture);
                         }
                     }
                     else if (string.Compare(ValuePair[0], StringHEADING) == 0)
@@ -1695,7 +1697,7 @@ namespace LanvaLio
                         //Start the AP4000Compass display here
                         if (AP4000CompassInfo.IsOpen)
                         {
-                            double val = Utilitites.RoundToHalf(Convert.ToDouble(ValuePair[1]));
+                            double val = Utilitites.RoundToHalf(Convert.ToDouble(ValuePair[1], CultureInfo.InvariantCulture));
                             AP4000.setCompass(1, val);
                         }
                     }
