@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace LanvaLio
 {
@@ -339,12 +340,12 @@ namespace LanvaLio
         /// </summary>
         public static void sendAllThrottleControls()
         {
-            UDPClientFltCtrls.SendData(ProPanelSendIDs.LeftThrottle + "=" + ProPanelFlightControlValues.ThrottleLeft.ToString());
-            UDPClientFltCtrls.SendData(ProPanelSendIDs.RightThrottle + "=" + ProPanelFlightControlValues.ThrottleRight.ToString());
-            UDPClientFltCtrls.SendData(ProPanelSendIDs.LeftProp + "=" + ProPanelFlightControlValues.PropLeft.ToString());
-            UDPClientFltCtrls.SendData(ProPanelSendIDs.RightProp + "=" + ProPanelFlightControlValues.PropRight.ToString());
-            UDPClientFltCtrls.SendData(ProPanelSendIDs.LeftMixture + "=" + ProPanelFlightControlValues.MixtureLeft.ToString());
-            UDPClientFltCtrls.SendData(ProPanelSendIDs.RightMixture + "=" + ProPanelFlightControlValues.MixtureRight.ToString());
+            UDPClientFltCtrls.SendData(ProPanelSendIDs.LeftThrottle + "=" + ProPanelFlightControlValues.ThrottleLeft.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanelSendIDs.RightThrottle + "=" + ProPanelFlightControlValues.ThrottleRight.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanelSendIDs.LeftProp + "=" + ProPanelFlightControlValues.PropLeft.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanelSendIDs.RightProp + "=" + ProPanelFlightControlValues.PropRight.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanelSendIDs.LeftMixture + "=" + ProPanelFlightControlValues.MixtureLeft.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanelSendIDs.RightMixture + "=" + ProPanelFlightControlValues.MixtureRight.ToString(CultureInfo.InvariantCulture));
         }
 
         public static void clearDisplays()

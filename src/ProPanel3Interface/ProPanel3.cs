@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace LanvaLio
 {
@@ -276,12 +277,12 @@ namespace LanvaLio
         /// </summary>
         public static void sendAllThrottleControls()
         {
-            UDPClientFltCtrls.SendData(ProPanel3SendIDs.LeftThrottle + "=" + ProPanel3FlightControlValues.ThrottleLeft.ToString());
-            UDPClientFltCtrls.SendData(ProPanel3SendIDs.RightThrottle + "=" + ProPanel3FlightControlValues.ThrottleRight.ToString());
-            UDPClientFltCtrls.SendData(ProPanel3SendIDs.LeftProp + "=" + ProPanel3FlightControlValues.PropLeft.ToString());
-            UDPClientFltCtrls.SendData(ProPanel3SendIDs.RightProp + "=" + ProPanel3FlightControlValues.PropRight.ToString());
-            UDPClientFltCtrls.SendData(ProPanel3SendIDs.LeftMixture + "=" + ProPanel3FlightControlValues.MixtureLeft.ToString());
-            UDPClientFltCtrls.SendData(ProPanel3SendIDs.RightMixture + "=" + ProPanel3FlightControlValues.MixtureRight.ToString());
+            UDPClientFltCtrls.SendData(ProPanel3SendIDs.LeftThrottle + "=" + ProPanel3FlightControlValues.ThrottleLeft.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanel3SendIDs.RightThrottle + "=" + ProPanel3FlightControlValues.ThrottleRight.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanel3SendIDs.LeftProp + "=" + ProPanel3FlightControlValues.PropLeft.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanel3SendIDs.RightProp + "=" + ProPanel3FlightControlValues.PropRight.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanel3SendIDs.LeftMixture + "=" + ProPanel3FlightControlValues.MixtureLeft.ToString(CultureInfo.InvariantCulture));
+            UDPClientFltCtrls.SendData(ProPanel3SendIDs.RightMixture + "=" + ProPanel3FlightControlValues.MixtureRight.ToString(CultureInfo.InvariantCulture));
         }
 
         public static void clearDisplays()
