@@ -134,7 +134,7 @@ namespace LanvaLio
             setADFDisplay(true, 0, AP4000InputValues.ADF_FREQH, AP4000InputValues.ADF_FREQT, AP4000InputValues.ADF_FREQH_Stby, AP4000InputValues.ADF_FREQT_Stby);
             setDMEDisplayAll(0);
             setTransponder(true, 0, 0, AP4000InputValues.XPNDR1000, AP4000InputValues.XPNDR100, AP4000InputValues.XPNDR10, AP4000InputValues.XPNDR1);
-            setCompass(true, 0, AP4000InputValues.HEADING);
+            writeDisplay(displayPacket(0x51, 0, 0, 0xFF, 0xFF), AP4000CompassInfo.IsCommunicating, AP4000CompassInfo.FTDIDevice);
             setAutoPilotLEDS(true, 0, AP4000InputValues.AP_APENG, AP4000InputValues.AP_FDENG, AP4000InputValues.AP_TRIM, AP4000InputValues.AP_BC, AP4000InputValues.AP_APR, AP4000InputValues.AP_ALT, AP4000InputValues.AP_GS, AP4000InputValues.AP_NAV, AP4000InputValues.AP_HDG);
             writeAudioPanel(0x53, 0, 0, 0, 0);
             writeAudioPanel(0x54, 0, 0, 0xFF, 0xFF);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -57,14 +58,14 @@ namespace LanvaLio.Tests
         [InlineData("MKRIN:1", Stack, 0x55, new byte[] { 1, 0, 0, 0x04 }, new byte[] { 0, 0, 0, 0 })]
         [InlineData("NAV1:11330|YN1:1|DIS1:12.5|DMFR:11000", Stack, 0x4A, new byte[] { 0, 125, 113, 30 }, new byte[] { 0xFF, 0xFF, 0xFF, 0xFF })]
         [InlineData("HDG:123.4", Unit, 0x51, new byte[] { 1, 0, 0x04, 0xD3 }, new byte[] { 0, 0, 0xFF, 0xFF })]
-        public void SimulatorValueShowsOnItsDisplayAndAvionicsOffBlanksIt(string datagram, int device, int address, byte[] shown, byte[] blank)
+        public void SimulatorValueShowsOnItsDisplayAvionicsOffBlanksItAndOnShowsItAgain(string datagram, int device, int address, byte[] shown, byte[] blank)
         {
             using (var rig = Started(new string[0], "ELITE AP4000 USB", "ELITE Stby Compass Display USB"))
             {
                 rig.SendFromSimulator("AVPWR:1");
                 Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1));
-                rig.AppendInput(Stack, 23, 0x14);   // transponder knob to ON
-                Assert.True(rig.Commands.WaitFor("XON=1"));
+                rig.AppendInput(Stack, 23, 0x14, 55, 0x00);   // transponder knob to ON; ALT preselect knob turned down (3400)
+                Assert.True(rig.Commands.WaitFor("XON=1") && rig.Commands.WaitFor("APALSEL=3400"));
 
                 rig.SendFromSimulator(datagram);
                 Assert.True(TestRig.WaitFor(() => Shows(rig, device, 0, address, shown)));
@@ -72,11 +73,14 @@ namespace LanvaLio.Tests
                 int seen = rig.Output(device).Length;
                 rig.SendFromSimulator("AVPWR:0");
                 Assert.True(TestRig.WaitFor(() => Shows(rig, device, seen, address, blank)));
+                seen = rig.Output(device).Length;
+                rig.SendFromSimulator("AVPWR:1");
+                Assert.True(TestRig.WaitFor(() => Shows(rig, device, seen, address, shown)));
             }
         }
 
         [Fact]
-        public void Com833FrequenciesAreEncodedAndComNavUnitSetToCom2TakesRadio2()
+        public void Com833FrequenciesAreEncodedAndTunedAndComNavUnitSetToCom2TakesRadio2()
         {
             using (var rig = Started(new[] { "[Buttons]", "COM1833=True", "COM2833=True" }, "ELITE AP4000 USB", "ELITE AP4000 COM/NAV USB"))
             {
@@ -93,26 +97,46 @@ namespace LanvaLio.Tests
                 Assert.True(Shows(rig, Unit, 0, 0x41, 0xFF, 0xFF, 113, 90));
                 Assert.False(Shows(rig, Unit, 0, 0x6E, 0x54, 0x01, 0x46, 0x55));
                 Assert.True(Shows(rig, Stack, 0, 0x41, 0xFF, 0xFF, 110, 0));   // power-on packet of radio 1 carries NAV1
+
+                rig.AppendInput(Stack, 31, 0x09, 30, 0x19);   // NAV2 MODE to localiser, then the NAV2 kHz knob up: tunes the active frequency
+                Assert.True(rig.Commands.WaitFor("NAV2ACTL+=1"));
             }
         }
 
         [Fact]
-        public void DmeInFreqModeShowsANewDmeFrequencyFromTheSimulator()
+        public void DmeFrequencyFromTheSimulatorOrItsKnobShowsAndDialsSendAPointInACommaCulture()
         {
-            using (var rig = Started(new string[0], "ELITE AP4000 USB"))
+            CultureInfo saved = CultureInfo.CurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
             {
-                rig.SendFromSimulator("AVPWR:1");
-                Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1));
-                rig.AppendInput(Stack, 31, 0x26);   // DME mode switch to FREQ: shows its own frequency (110.95)
-                Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 110, 95)));
+                using (var rig = Started(new[] { "[Dials]", "SlowHDG=0,5" }, "ELITE AP4000 USB"))
+                {
+                    rig.SendFromSimulator("AVPWR:1");
+                    Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1));
+                    rig.AppendInput(Stack, 31, 0x26);   // DME mode switch to FREQ: shows its own frequency (110.95)
+                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 110, 95)));
 
-                rig.SendFromSimulator("DMFR:11330");
-                Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 113, 30)));
+                    rig.SendFromSimulator("DMFR:11330");
+                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 113, 30)));
+
+                    rig.AppendInput(Stack, 30, 0x0B);   // DME knob MHz up: 114.30
+                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 114, 30)));
+                    int seen = rig.Output(Stack).Length;
+                    rig.AppendInput(Stack, 31, 0x16, 33, 0x08);   // DME mode switch to GS/T keeps 114.30; HDG knob up by its 0.5 step
+                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, seen, 0x4A, 0xFF, 0xFF, 114, 30)));
+                    Assert.True(rig.FlightControls.WaitFor("APHDGSEL=0.5"));
+                }
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+                CultureInfo.CurrentCulture = saved;
             }
         }
 
         [Fact]
-        public void AdfFlightTimerTicksOnTheAdfDisplayWhilePowerIsOn()
+        public void AdfFlightAndCountDownTimersTickOnTheAdfDisplayWhilePowerIsOn()
         {
             using (var rig = Started(new[] { "[Buttons]", "FlightTimerDisp=MM:SS" }, "ELITE AP4000 USB"))
             {
@@ -122,6 +146,10 @@ namespace LanvaLio.Tests
 
                 Assert.True(TestRig.WaitFor(() => Registers(rig.Output(Stack), 0).Any(r => r.Key == 0x48 && r.Value[2] == 0 && r.Value[3] >= 2)));
                 Assert.True(Shows(rig, Stack, 0, 0x46, 0x01, 0x5A, 0x00, 0x01));
+
+                int seen = rig.Output(Stack).Length;
+                rig.AppendInput(Stack, 54, 0x02, 54, 0x02, 30, 0x0A, 30, 0x1A, 54, 0x01);   // MODE twice: count-down; ADF knob minutes and seconds up (01:01); IDENT starts it
+                Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, seen, 0x48, 0xFF, 0xFF, 0, 59)));
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Threading;
 
 namespace LanvaLio
@@ -364,7 +365,7 @@ namespace LanvaLio
                                 }
                             }
 
-                            UDPClientFltCtrls.SendData(AP4000SendIDs.StringDECHEIGHT + "=" + AP4000Dials.DECHEIGHT.ToString());
+                            UDPClientFltCtrls.SendData(AP4000SendIDs.StringDECHEIGHT + "=" + AP4000Dials.DECHEIGHT.ToString(CultureInfo.InvariantCulture));
                         }
                         else
                         {
@@ -377,7 +378,7 @@ namespace LanvaLio
                                 AP4000Dials.ADFCRD = changeDial(AP4000Dials.ADFCRD - dialStep, AP4000Dials.minMDI, AP4000Dials.maxMDI, AP4000Dials.wrapMDI);
                             }
 
-                            UDPClientFltCtrls.SendData(AP4000SendIDs.StringADFCRD + "=" + AP4000Dials.ADFCRD.ToString());
+                            UDPClientFltCtrls.SendData(AP4000SendIDs.StringADFCRD + "=" + AP4000Dials.ADFCRD.ToString(CultureInfo.InvariantCulture));
                         }
                     }
                     else if (!bit6)
@@ -398,7 +399,7 @@ namespace LanvaLio
                             AP4000Dials.APHDGSEL = changeDial(AP4000Dials.APHDGSEL - dialStep, AP4000Dials.minHDG, AP4000Dials.maxHDG, AP4000Dials.wrapHDG);
                         }
 
-                        UDPClientFltCtrls.SendData(AP4000SendIDs.StringAPHDGSEL + "=" + AP4000Dials.APHDGSEL.ToString());
+                        UDPClientFltCtrls.SendData(AP4000SendIDs.StringAPHDGSEL + "=" + AP4000Dials.APHDGSEL.ToString(CultureInfo.InvariantCulture));
                     }
                     #endregion
                 }
@@ -432,7 +433,7 @@ namespace LanvaLio
                             AP4000Dials.NAV1OBS = changeDial(AP4000Dials.NAV1OBS - dialStep, AP4000Dials.minNAV1, AP4000Dials.maxNAV1, AP4000Dials.wrapNAV1);
                         }
 
-                        UDPClientFltCtrls.SendData(AP4000SendIDs.StringNAV1OBS + "=" + AP4000Dials.NAV1OBS.ToString());
+                        UDPClientFltCtrls.SendData(AP4000SendIDs.StringNAV1OBS + "=" + AP4000Dials.NAV1OBS.ToString(CultureInfo.InvariantCulture));
                     }
                     else if (!bit6)
                     {
@@ -452,7 +453,7 @@ namespace LanvaLio
                             AP4000Dials.HSICRS = changeDial(AP4000Dials.HSICRS - dialStep, AP4000Dials.minCRS, AP4000Dials.maxCRS, AP4000Dials.wrapCRS);
                         }
 
-                        UDPClientFltCtrls.SendData(AP4000SendIDs.StringHSICRS + "=" + AP4000Dials.HSICRS.ToString());
+                        UDPClientFltCtrls.SendData(AP4000SendIDs.StringHSICRS + "=" + AP4000Dials.HSICRS.ToString(CultureInfo.InvariantCulture));
                     }
                     #endregion
                 }
@@ -499,7 +500,7 @@ namespace LanvaLio
                         AP4000Dials.NAV2OBS = changeDial(AP4000Dials.NAV2OBS - dialStep, AP4000Dials.minNAV2, AP4000Dials.maxNAV2, AP4000Dials.wrapNAV2);
                     }
 
-                    UDPClientFltCtrls.SendData(AP4000SendIDs.StringNAV2OBS + "=" + AP4000Dials.NAV2OBS.ToString());
+                    UDPClientFltCtrls.SendData(AP4000SendIDs.StringNAV2OBS + "=" + AP4000Dials.NAV2OBS.ToString(CultureInfo.InvariantCulture));
                     #endregion
                 }
                 else if (index == 49)
@@ -1088,7 +1089,7 @@ namespace LanvaLio
                             {
                                 if (dialpoint == "+")
                                 {
-                                    if (AP4000Buttons.COM1_833)
+                                    if (AP4000Buttons.COM2_833)
                                     {
                                         if (AP4000SwitchValues.Nav2Mode833 == 0)
                                         {
@@ -1113,7 +1114,7 @@ namespace LanvaLio
                                 }
                                 else
                                 {
-                                    if (AP4000Buttons.COM1_833)
+                                    if (AP4000Buttons.COM2_833)
                                     {
                                         if (AP4000SwitchValues.Nav2Mode833 == 0)
                                         {
@@ -1141,13 +1142,13 @@ namespace LanvaLio
                             {
                                 if (dialpoint == "+")
                                 {
-                                    if (AP4000Buttons.COM1_833)
+                                    if (AP4000Buttons.COM2_833)
                                     {
                                         if (AP4000SwitchValues.Nav2Mode833 == 0)
                                         {
                                             UDPClient.SendData(AP4000SendCommands.NAV2kHzUP + "=1");
                                         }
-                                        else if (AP4000SwitchValues.Nav2Mode == 1)
+                                        else
                                         {
                                             UDPClient.SendData(AP4000SendCommands.NAV2AkHzUP + "=1");
                                         }
@@ -1166,13 +1167,13 @@ namespace LanvaLio
                                 }
                                 else
                                 {
-                                    if (AP4000Buttons.COM1_833)
+                                    if (AP4000Buttons.COM2_833)
                                     {
                                         if (AP4000SwitchValues.Nav2Mode833 == 0)
                                         {
                                             UDPClient.SendData(AP4000SendCommands.NAV2kHzDN + "=1");
                                         }
-                                        else if (AP4000SwitchValues.Nav2Mode == 1)
+                                        else
                                         {
                                             UDPClient.SendData(AP4000SendCommands.NAV2AkHzDN + "=1");
                                         }
@@ -1407,7 +1408,7 @@ namespace LanvaLio
 
                                 AP4000SwitchValues.dialDMEbusy = true;
 
-                                AP4000InputValues.DMEDME_FREQ = float.Parse(AP4000InputValues.DME_MHz.ToString("D3") + "." + AP4000InputValues.DME_kHz.ToString("D2"));
+                                AP4000InputValues.DMEDME_FREQ = float.Parse(AP4000InputValues.DME_MHz.ToString("D3") + "." + AP4000InputValues.DME_kHz.ToString("D2"), CultureInfo.InvariantCulture);
                                 
                                 setDMEDisplayFREQ(true,
                                                   AP4000InputValues.DME_MHz,
@@ -3816,7 +3817,7 @@ namespace LanvaLio
                             }
                             else if (AP4000SwitchValues.ADFDisplayMode == 1 && AP4000SwitchValues.ADFTimerMode == 2 && AP4000Timers.CountDownRunning == false)
                             {
-                                if (AP4000Timers.CountDown_START_MIN != 0 && AP4000Timers.CountDown_START_SEC == 0)
+                                if (AP4000Timers.CountDown_START_MIN != 0)
                                 {
                                     AP4000Timers.CountDownRunning = true;
                                 }
@@ -3939,6 +3940,8 @@ namespace LanvaLio
                                 UDPClient.SendData(AP4000SendIDs.StringALTSEL + "=" + aggregate);
                                 setAudioPanelDisplayNumbers("ALT", aggregate);
                             }
+
+                            AP4000SwitchValues.dialPresetbusy = false;
                         }
                     }
                     #endregion
