@@ -1,7 +1,5 @@
-using System.Globalization;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,68 +12,58 @@ namespace LanvaLio.Tests
         [Fact]
         public void CalibrateThenRunSendsScaledAxesAndKeepsCalibration()
         {
-            // a machine with a comma decimal mark: the axes still go out with '.'
-            CultureInfo culture = CultureInfo.DefaultThreadCurrentCulture, threadCulture = Thread.CurrentThread.CurrentCulture;
-            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            try
+            using (TestRig.CommaDecimalCulture())   // a machine with a comma decimal mark: the axes still go out with '.'
+            using (var rig = new TestRig("ELITE Rudder Pedals USB", "ELITE Yoke USB", "ELITE Twin Power Quadrant USB"))
             {
-                using (var rig = new TestRig("ELITE Rudder Pedals USB", "ELITE Yoke USB", "ELITE Twin Power Quadrant USB"))
+                rig.WriteNetworkSettings();
+                frmMain form = rig.Start();
+                Assert.Contains("The following device(s) need calibration: YOKE, THROTTLE QUADRANT, RUDDER", rig.Messages);
+                Assert.Equal("Config", ApplicationStatus.OperatingMode);
+                Assert.True(RudderInfo.IsOpen && AP4000ThrottleInfo.IsOpen);
+
+                TestRig.Get<ToolStripButton>(form, "toolStripButtonCalibrate").PerformClick();
+                var rudder = TestRig.Get<SelectionRangeSliderHorizontal>(form, "srsRudder");
+                var throttle = TestRig.Get<SelectionRangeSliderHorizontal>(form, "srsThrottleLeft");
+                rig.AppendInput(Pedals, 100, 70);
+                rig.AppendInput(Quadrant, 102, 20);
+                Assert.True(TestRig.WaitFor(() => rudder.Value == 70 && throttle.Value == 20));
+
+                foreach (string device in new[] { "Rudder", "Throttle", "Yoke" })
                 {
-                    rig.WriteNetworkSettings();
-                    frmMain form = rig.Start();
-                    Assert.Contains("The following device(s) need calibration: YOKE, THROTTLE QUADRANT, RUDDER", rig.Messages);
-                    Assert.Equal("Config", ApplicationStatus.OperatingMode);
-                    Assert.True(RudderInfo.IsOpen && AP4000ThrottleInfo.IsOpen);
-
-                    TestRig.Get<ToolStripButton>(form, "toolStripButtonCalibrate").PerformClick();
-                    var rudder = TestRig.Get<SelectionRangeSliderHorizontal>(form, "srsRudder");
-                    var throttle = TestRig.Get<SelectionRangeSliderHorizontal>(form, "srsThrottleLeft");
-                    rig.AppendInput(Pedals, 100, 70);
-                    rig.AppendInput(Quadrant, 102, 20);
-                    Assert.True(TestRig.WaitFor(() => rudder.Value == 70 && throttle.Value == 20));
-
-                    foreach (string device in new[] { "Rudder", "Throttle", "Yoke" })
-                    {
-                        TestRig.Get<Button>(form, "btn" + device).PerformClick();     // its tab
-                        TestRig.Get<Button>(form, "btnReset" + device + "Cal").PerformClick();
-                    }
-                    rig.AppendInput(Pedals, 100, 10, 100, 120, 100, 60);
-                    rig.AppendInput(Quadrant, 102, 0, 102, 100);
-                    Assert.True(TestRig.WaitFor(() => rudder.SelectedMin == 10 && rudder.SelectedMax == 120 && rudder.Value == 60
-                                                   && throttle.SelectedMin == 0 && throttle.SelectedMax == 100));
-                    TestRig.Get<Button>(form, "btnRudder").PerformClick();
-                    TestRig.Get<Button>(form, "btnCenterRudder").PerformClick();
-                    Assert.Equal(60f, RudderCalibration.RudderCenterVal);
-
-                    TestRig.Get<CheckBox>(form, "cbReverseRudder").Checked = true;
-                    TestRig.Get<TrackBar>(form, "trackBarSensitivityRoll").Value = 3;
-                    TestRig.Get<ToolStripButton>(form, "toolStripButtonStart").PerformClick();
-                    Assert.Equal("Running", ApplicationStatus.OperatingMode);
-                    rig.SendFromSimulator("PROPMIN:0|PROPMAX:100");
-                    Assert.True(TestRig.WaitFor(() => RudderInfo.IsOpen && AP4000ThrottleInfo.IsOpen));
-                    rig.AppendInput(Pedals, 100, 90);
-                    rig.AppendInput(Quadrant, 102, 75);
-                    Assert.True(rig.FlightControls.WaitFor("ERUDDER=-0.5"));
-                    Assert.True(rig.FlightControls.WaitFor("ETHRLEFT=0.75"));
-
-                    TestRig.Get<ToolStripButton>(form, "toolStripButtonExit").PerformClick();
-                    string ini = File.ReadAllText(rig.CalibrationPath);
-                    foreach (string line in new[] { "RudderMin=10", "RudderMax=120", "RudderCenter=60", "ThrottleLeftMin=0", "ThrottleLeftMax=100" })
-                        Assert.Contains(line, ini);
-
-                    typeof(TestRig).GetMethod("ResetStatics", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                    rig.Messages.Clear();
-                    form = rig.Start();
-                    Assert.Empty(rig.Messages);
-                    Assert.Equal("Running", ApplicationStatus.OperatingMode);
-                    Assert.Equal(120f, RudderCalibration.RudderMaxVal);
-                    Assert.Equal(3, TestRig.Get<TrackBar>(form, "trackBarSensitivityRoll").Value);
+                    TestRig.Get<Button>(form, "btn" + device).PerformClick();     // its tab
+                    TestRig.Get<Button>(form, "btnReset" + device + "Cal").PerformClick();
                 }
-            }
-            finally
-            {
-                CultureInfo.DefaultThreadCurrentCulture = culture;
-                Thread.CurrentThread.CurrentCulture = threadCulture;
+                rig.AppendInput(Pedals, 100, 10, 100, 120, 100, 60);
+                rig.AppendInput(Quadrant, 102, 0, 102, 100);
+                Assert.True(TestRig.WaitFor(() => rudder.SelectedMin == 10 && rudder.SelectedMax == 120 && rudder.Value == 60
+                                               && throttle.SelectedMin == 0 && throttle.SelectedMax == 100));
+                TestRig.Get<Button>(form, "btnRudder").PerformClick();
+                TestRig.Get<Button>(form, "btnCenterRudder").PerformClick();
+                Assert.Equal(60f, RudderCalibration.RudderCenterVal);
+
+                TestRig.Get<CheckBox>(form, "cbReverseRudder").Checked = true;
+                TestRig.Get<TrackBar>(form, "trackBarSensitivityRoll").Value = 3;
+                TestRig.Get<ToolStripButton>(form, "toolStripButtonStart").PerformClick();
+                Assert.Equal("Running", ApplicationStatus.OperatingMode);
+                rig.SendFromSimulator("PROPMIN:0|PROPMAX:100");
+                Assert.True(TestRig.WaitFor(() => RudderInfo.IsOpen && AP4000ThrottleInfo.IsOpen));
+                rig.AppendInput(Pedals, 100, 90);
+                rig.AppendInput(Quadrant, 102, 75);
+                Assert.True(rig.FlightControls.WaitFor("ERUDDER=-0.5"));
+                Assert.True(rig.FlightControls.WaitFor("ETHRLEFT=0.75"));
+
+                TestRig.Get<ToolStripButton>(form, "toolStripButtonExit").PerformClick();
+                string ini = File.ReadAllText(rig.CalibrationPath);
+                foreach (string line in new[] { "RudderMin=10", "RudderMax=120", "RudderCenter=60", "ThrottleLeftMin=0", "ThrottleLeftMax=100" })
+                    Assert.Contains(line, ini);
+
+                typeof(TestRig).GetMethod("ResetStatics", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                rig.Messages.Clear();
+                form = rig.Start();
+                Assert.Empty(rig.Messages);
+                Assert.Equal("Running", ApplicationStatus.OperatingMode);
+                Assert.Equal(120f, RudderCalibration.RudderMaxVal);
+                Assert.Equal(3, TestRig.Get<TrackBar>(form, "trackBarSensitivityRoll").Value);
             }
         }
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -60,6 +59,7 @@ namespace LanvaLio.Tests
         [InlineData("HDG:123.4", Unit, 0x51, new byte[] { 1, 0, 0x04, 0xD3 }, new byte[] { 0, 0, 0xFF, 0xFF })]
         public void SimulatorValueShowsOnItsDisplayAvionicsOffBlanksItAndOnShowsItAgain(string datagram, int device, int address, byte[] shown, byte[] blank)
         {
+            using (TestRig.CommaDecimalCulture())   // the simulator's '.' decimals (DIS1, HDG) read the same on a comma machine
             using (var rig = Started(new string[0], "ELITE AP4000 USB", "ELITE Stby Compass Display USB"))
             {
                 rig.SendFromSimulator("AVPWR:1");
@@ -106,32 +106,23 @@ namespace LanvaLio.Tests
         [Fact]
         public void DmeFrequencyFromTheSimulatorOrItsKnobShowsAndDialsSendAPointInACommaCulture()
         {
-            CultureInfo saved = CultureInfo.CurrentCulture;
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-            try
+            using (TestRig.CommaDecimalCulture())
+            using (var rig = Started(new[] { "[Dials]", "SlowHDG=0,5" }, "ELITE AP4000 USB"))
             {
-                using (var rig = Started(new[] { "[Dials]", "SlowHDG=0,5" }, "ELITE AP4000 USB"))
-                {
-                    rig.SendFromSimulator("AVPWR:1");
-                    Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1));
-                    rig.AppendInput(Stack, 31, 0x26);   // DME mode switch to FREQ: shows its own frequency (110.95)
-                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 110, 95)));
+                rig.SendFromSimulator("AVPWR:1");
+                Assert.True(TestRig.WaitFor(() => AP4000InputValues.AVIONICS_PWR == 1));
+                rig.AppendInput(Stack, 31, 0x26);   // DME mode switch to FREQ: shows its own frequency (110.95)
+                Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 110, 95)));
 
-                    rig.SendFromSimulator("DMFR:11330");
-                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 113, 30)));
+                rig.SendFromSimulator("DMFR:11330");
+                Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 113, 30)));
 
-                    rig.AppendInput(Stack, 30, 0x0B);   // DME knob MHz up: 114.30
-                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 114, 30)));
-                    int seen = rig.Output(Stack).Length;
-                    rig.AppendInput(Stack, 31, 0x16, 33, 0x08);   // DME mode switch to GS/T keeps 114.30; HDG knob up by its 0.5 step
-                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, seen, 0x4A, 0xFF, 0xFF, 114, 30)));
-                    Assert.True(rig.FlightControls.WaitFor("APHDGSEL=0.5"));
-                }
-            }
-            finally
-            {
-                CultureInfo.DefaultThreadCurrentCulture = null;
-                CultureInfo.CurrentCulture = saved;
+                rig.AppendInput(Stack, 30, 0x0B);   // DME knob MHz up: 114.30
+                Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0xFF, 0xFF, 114, 30)));
+                int seen = rig.Output(Stack).Length;
+                rig.AppendInput(Stack, 31, 0x16, 33, 0x08);   // DME mode switch to GS/T keeps 114.30; HDG knob up by its 0.5 step
+                Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, seen, 0x4A, 0xFF, 0xFF, 114, 30)));
+                Assert.True(rig.FlightControls.WaitFor("APHDGSEL=0.5"));
             }
         }
 
@@ -235,26 +226,6 @@ namespace LanvaLio.Tests
                 i += length;
             }
             return registers;
-        }
-
-        [Fact]
-        public void DecimalsFromTheSimulatorShowTheSameOnACommaDecimalMachine()
-        {
-            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture, threadCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            try
-            {
-                using (var rig = Started(new string[0], "ELITE AP4000 USB", "ELITE Stby Compass Display USB"))
-                {
-                    rig.SendFromSimulator("AVPWR:1|NAV1:11330|YN1:1|DIS1:12.5|DMFR:11000|HDG:123.4");
-                    Assert.True(TestRig.WaitFor(() => Shows(rig, Stack, 0, 0x4A, 0, 125, 113, 30) && Shows(rig, Unit, 0, 0x51, 1, 0, 0x04, 0xD3)));
-                }
-            }
-            finally
-            {
-                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = culture;
-                System.Threading.Thread.CurrentThread.CurrentCulture = threadCulture;
-            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -129,6 +130,29 @@ namespace LanvaLio.Tests
             {
                 byte[] bytes = Encoding.ASCII.GetBytes(datagram);
                 client.Send(bytes, bytes.Length, new IPEndPoint(IPAddress.Loopback, ListenPort));
+            }
+        }
+
+        /// <summary>Plays a machine whose decimal mark is a comma (de-DE), the threads the program starts too, until disposed.</summary>
+        public static IDisposable CommaDecimalCulture()
+        {
+            return new CultureScope(CultureInfo.CurrentCulture);
+        }
+
+        private sealed class CultureScope : IDisposable
+        {
+            private readonly CultureInfo saved;
+
+            public CultureScope(CultureInfo saved)
+            {
+                this.saved = saved;
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            }
+
+            public void Dispose()
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+                CultureInfo.CurrentCulture = saved;
             }
         }
 
