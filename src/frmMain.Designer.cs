@@ -844,7 +844,7 @@ namespace LanvaLio
             this.btnCenterRudder.TabIndex = 3;
             this.btnCenterRudder.Text = "Set Center";
             this.btnCenterRudder.UseVisualStyleBackColor = true;
-            this.btnCenterRudder.Click += new System.EventHandler(this.btnCenter_Click);
+            this.btnCenterRudder.Click += new System.EventHandler(this.btnCenterRudder_Click);
             // 
             // tabPageYoke
             // 
@@ -1913,7 +1913,7 @@ namespace LanvaLio
             this.btnCustomizeButtons.TabIndex = 5;
             this.btnCustomizeButtons.Text = "Buttons";
             this.btnCustomizeButtons.UseVisualStyleBackColor = true;
-            this.btnCustomizeButtons.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnCustomizeButtons.Click += new System.EventHandler(this.btnCustomizeButtons_Click);
             // 
             // btnCustomizeDials
             // 
@@ -1923,7 +1923,7 @@ namespace LanvaLio
             this.btnCustomizeDials.TabIndex = 4;
             this.btnCustomizeDials.Text = "Dials";
             this.btnCustomizeDials.UseVisualStyleBackColor = true;
-            this.btnCustomizeDials.Click += new System.EventHandler(this.btnCustomize_Click);
+            this.btnCustomizeDials.Click += new System.EventHandler(this.btnCustomizeDials_Click);
             // 
             // groupBox5
             // 

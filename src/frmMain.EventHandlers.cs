@@ -126,7 +126,7 @@ namespace LanvaLio
 			toolStripStatusLabelVersion.Text = "Version " + getVersionNo();
 		}
 
-		private void btnCenter_Click(object sender, System.EventArgs e)
+		private void btnCenterRudder_Click(object sender, System.EventArgs e)
 		{
 			RudderCalibration.RudderCenterVal = srsRudder.Value;
 		}
@@ -348,7 +348,7 @@ namespace LanvaLio
 		{
 		}
 
-		private void btnCustomize_Click(object sender, System.EventArgs e)
+		private void btnCustomizeDials_Click(object sender, System.EventArgs e)
 		{
 			 CustomizeDials dlg = new CustomizeDials();
 			 dlg.minHDG = AP4000Dials.minHDG;
@@ -445,7 +445,7 @@ namespace LanvaLio
 			tabControlCalibration.SelectedIndex = 3;
 		}
 
-		private void button1_Click_1(object sender, System.EventArgs e)
+		private void btnCustomizeButtons_Click(object sender, System.EventArgs e)
 		{
 			 CustomizeButtons dlg = new CustomizeButtons();
 			

@@ -53,7 +53,7 @@ namespace LanvaLio.Tests
                     TestRig.Get<NumericUpDown>(dlg, "numMaxHDG").Value = 180;
                     TestRig.Get<CheckBox>(dlg, "cbWrapHDG").Checked = false;
                 }, ok))
-                    TestRig.Call(form, "btnCustomize_Click", form, EventArgs.Empty);
+                    TestRig.Call(form, "btnCustomizeDials_Click", form, EventArgs.Empty);
 
                 Assert.Equal(360m, shownMax);
                 Assert.True(shownWrap);
@@ -87,7 +87,7 @@ namespace LanvaLio.Tests
                     TestRig.Get<NumericUpDown>(dlg, "numAPOn").Value = 5;
                     TestRig.Get<NumericUpDown>(dlg, "numThrottleMax").Value = 80;
                 }, ok))
-                    TestRig.Call(form, "button1_Click_1", form, EventArgs.Empty);
+                    TestRig.Call(form, "btnCustomizeButtons_Click", form, EventArgs.Empty);
 
                 Assert.Equal(2m, shownAPOn);
                 int apOn = ok ? 5 : 2;
