@@ -168,10 +168,10 @@ namespace LanvaLio
 
 				ProPanelCalibration.ThrottleLeftMaxVal = (float)ThrottleCalibrateValues.ThrottleLeft;
 				ProPanelCalibration.ThrottleLeftMinVal = (float)ThrottleCalibrateValues.ThrottleLeft;
-				ProPanelCalibration.ThrottleLeftDetent = (ushort)100;
+				ProPanelCalibration.ThrottleLeftDetent = 100f;
 				ProPanelCalibration.ThrottleRightMaxVal = (float)ThrottleCalibrateValues.ThrottleRight;
 				ProPanelCalibration.ThrottleRightMinVal = (float)ThrottleCalibrateValues.ThrottleRight;
-				ProPanelCalibration.ThrottleRightDetent = (ushort)100;
+				ProPanelCalibration.ThrottleRightDetent = 100f;
 				
 				ProPanelCalibration.MixtureLeftMaxVal = (float)ThrottleCalibrateValues.MixtureLeft;
 				ProPanelCalibration.MixtureLeftMinVal = (float)ThrottleCalibrateValues.MixtureLeft;
@@ -188,10 +188,10 @@ namespace LanvaLio
 			{
 				ProPanel3Calibration.ThrottleLeftMaxVal = (float)ThrottleCalibrateValues.ThrottleLeft;
       			ProPanel3Calibration.ThrottleLeftMinVal = (float)ThrottleCalibrateValues.ThrottleLeft;
-   				ProPanel3Calibration.ThrottleLeftDetent = (ushort)150;
+   				ProPanel3Calibration.ThrottleLeftDetent = 150f;
      			ProPanel3Calibration.ThrottleRightMaxVal = (float)ThrottleCalibrateValues.ThrottleRight;
 			    ProPanel3Calibration.ThrottleRightMinVal = (float)ThrottleCalibrateValues.ThrottleRight;
-				ProPanel3Calibration.ThrottleRightDetent = (ushort)150;
+				ProPanel3Calibration.ThrottleRightDetent = 150f;
 				
 				ProPanel3Calibration.MixtureLeftMaxVal = (float)ThrottleCalibrateValues.MixtureLeft;
 				ProPanel3Calibration.MixtureLeftMinVal = (float)ThrottleCalibrateValues.MixtureLeft;

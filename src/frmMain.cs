@@ -559,8 +559,7 @@ namespace LanvaLio
         {
             // Get Version Information and split
             String[] version = System.Windows.Forms.Application.ProductVersion.Split('.');
-            String VersionNo = version[0] + "." + version[1] + "." + version[2];
-            return VersionNo;
+            return version[0] + "." + version[1] + "." + version[2];
         }
 
         public string getCopyright()
