@@ -14,7 +14,7 @@ namespace LanvaLio
         public static bool IsOpen = false;
         public static bool IsCommunicating = false;
 
-        public static FTDI.FT_STATUS ftStatus = 0;
+        public static FTDI.FT_STATUS ftStatus = FTDI.FT_STATUS.FT_OK;
         public static bool SentToggles = false;
         public static bool SentButtons = false;
         public static bool EnableUpdateTimer = false;
