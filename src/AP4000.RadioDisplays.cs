@@ -8,7 +8,7 @@ namespace LanvaLio
         public static void setComNavRadio1All(bool forceupdate, int onoff, int freq_MHz_NAV, int freq_kHz_NAV, int freq_MHz_NAV_STB, int freq_kHz_NAV_STB, int freq_MHz_COM, int freq_kHz_COM, int freq_MHz_COM_STB, int freq_kHz_COM_STB)
         {             
 
-            if (onoff != (int)AP4000SwitchValues.ComNavRadio1Power || freq_MHz_NAV != AP4000InputValues.Nav1_MHz || freq_kHz_NAV != AP4000InputValues.Nav1_kHz || freq_MHz_NAV_STB != AP4000InputValues.Nav1_MHz_Stby || freq_kHz_NAV_STB != AP4000InputValues.Nav1_kHz_Stby || freq_MHz_COM != AP4000InputValues.Com1_MHz || freq_kHz_COM != AP4000InputValues.Com1_kHz || freq_MHz_COM_STB != AP4000InputValues.Com1_MHz_Stby || freq_kHz_COM_STB != AP4000InputValues.Com1_kHz_Stby || forceupdate)
+            if (onoff != AP4000SwitchValues.ComNavRadio1Power || freq_MHz_NAV != AP4000InputValues.Nav1_MHz || freq_kHz_NAV != AP4000InputValues.Nav1_kHz || freq_MHz_NAV_STB != AP4000InputValues.Nav1_MHz_Stby || freq_kHz_NAV_STB != AP4000InputValues.Nav1_kHz_Stby || freq_MHz_COM != AP4000InputValues.Com1_MHz || freq_kHz_COM != AP4000InputValues.Com1_kHz || freq_MHz_COM_STB != AP4000InputValues.Com1_MHz_Stby || freq_kHz_COM_STB != AP4000InputValues.Com1_kHz_Stby || forceupdate)
             {
 
                 AP4000InputValues.Nav1_MHz = freq_MHz_NAV;
@@ -111,7 +111,7 @@ namespace LanvaLio
 
         public static void setComNavRadio2All833(bool forceupdate, int onoff, int freq_MHz_NAV, int freq_kHz_NAV, int freq_MHz_NAV_STB, int freq_kHz_NAV_STB, int freq_MHz_COM, int freq_kHz_COM, int freq_MHz_COM_STB, int freq_kHz_COM_STB)
         {
-            if (onoff != (int)AP4000SwitchValues.ComNavRadio2Power || freq_MHz_NAV != AP4000InputValues.Nav2_MHz || freq_kHz_NAV != AP4000InputValues.Nav2_kHz || freq_MHz_NAV_STB != AP4000InputValues.Nav2_MHz_Stby || freq_kHz_NAV_STB != AP4000InputValues.Nav2_kHz_Stby || freq_MHz_COM != AP4000InputValues.Com2_833_MHz || freq_kHz_COM != AP4000InputValues.Com2_833_kHz || freq_MHz_COM_STB != AP4000InputValues.Com2_833_MHz_Stby || freq_kHz_COM_STB != AP4000InputValues.Com2_833_kHz_Stby || forceupdate)
+            if (onoff != AP4000SwitchValues.ComNavRadio2Power || freq_MHz_NAV != AP4000InputValues.Nav2_MHz || freq_kHz_NAV != AP4000InputValues.Nav2_kHz || freq_MHz_NAV_STB != AP4000InputValues.Nav2_MHz_Stby || freq_kHz_NAV_STB != AP4000InputValues.Nav2_kHz_Stby || freq_MHz_COM != AP4000InputValues.Com2_833_MHz || freq_kHz_COM != AP4000InputValues.Com2_833_kHz || freq_MHz_COM_STB != AP4000InputValues.Com2_833_MHz_Stby || freq_kHz_COM_STB != AP4000InputValues.Com2_833_kHz_Stby || forceupdate)
             {
 
                 AP4000InputValues.Nav2_MHz = freq_MHz_NAV;
@@ -240,7 +240,7 @@ namespace LanvaLio
 
         public static void setComNavRadio2All(bool forceupdate, int onoff, int freq_MHz_NAV, int freq_kHz_NAV, int freq_MHz_NAV_STB, int freq_kHz_NAV_STB, int freq_MHz_COM, int freq_kHz_COM, int freq_MHz_COM_STB, int freq_kHz_COM_STB)
         {
-            if (onoff != (int)AP4000SwitchValues.ComNavRadio2Power || freq_MHz_NAV != AP4000InputValues.Nav2_MHz || freq_kHz_NAV != AP4000InputValues.Nav2_kHz || freq_MHz_NAV_STB != AP4000InputValues.Nav2_MHz_Stby || freq_kHz_NAV_STB != AP4000InputValues.Nav2_kHz_Stby || freq_MHz_COM != AP4000InputValues.Com2_MHz || freq_kHz_COM != AP4000InputValues.Com2_kHz || freq_MHz_COM_STB != AP4000InputValues.Com2_MHz_Stby || freq_kHz_COM_STB != AP4000InputValues.Com2_kHz_Stby || forceupdate)
+            if (onoff != AP4000SwitchValues.ComNavRadio2Power || freq_MHz_NAV != AP4000InputValues.Nav2_MHz || freq_kHz_NAV != AP4000InputValues.Nav2_kHz || freq_MHz_NAV_STB != AP4000InputValues.Nav2_MHz_Stby || freq_kHz_NAV_STB != AP4000InputValues.Nav2_kHz_Stby || freq_MHz_COM != AP4000InputValues.Com2_MHz || freq_kHz_COM != AP4000InputValues.Com2_kHz || freq_MHz_COM_STB != AP4000InputValues.Com2_MHz_Stby || freq_kHz_COM_STB != AP4000InputValues.Com2_kHz_Stby || forceupdate)
             {
 
                 AP4000InputValues.Nav2_MHz = freq_MHz_NAV;

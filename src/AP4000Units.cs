@@ -158,14 +158,13 @@ namespace LanvaLio
                         {
                             if (byte1 == 030 || byte1 == 031)
                             {
-                                int temp = Convert.ToByte(byte2);
-                                BitArray bits = new BitArray(new byte[] { Convert.ToByte(temp) });
+                                BitArray bits = new BitArray(new byte[] { Convert.ToByte(byte2) });
                                 bits[0] = true;
                                 byte2 = Utilitites.getIntFromBitArray(bits);
                             }
                         }
 
-                        if ((byte1 >= 0x00) && (byte1 <= (int)0xFF))
+                        if ((byte1 >= 0x00) && (byte1 <= 0xFF))
                         {
                             try
                             {
