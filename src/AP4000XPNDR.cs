@@ -7,40 +7,38 @@ namespace LanvaLio {
         public static int Index = -1;
         public static bool IsOpen = false;
         public static bool IsCommunicating = false;
-        public static FTD2XX_NET.FTDI.FT_STATUS ftStatus = 0;
+        public static FTD2XX_NET.FTDI.FT_STATUS ftStatus = FTD2XX_NET.FTDI.FT_STATUS.FT_OK;
         public static bool SentToggles = false;
     }
 
     public class AP4000XPNDR {
         public static void OpenDevice() {
-            if (AP4000XPNDRInfo.Index == -1) {
-            }
-            else {
+            if (AP4000XPNDRInfo.Index != -1) {
                 AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.OpenByIndex((uint)AP4000XPNDRInfo.Index);
-                if (AP4000XPNDRInfo.ftStatus != 0) {
+                if (AP4000XPNDRInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK) {
                     System.Windows.Forms.MessageBox.Show("Failed to open device (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
                 }
                 else {
                     AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.SetBaudRate(38400U);
-                    if (AP4000XPNDRInfo.ftStatus != 0) {
+                    if (AP4000XPNDRInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK) {
                         System.Windows.Forms.MessageBox.Show("Failed to set baud rate (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
                         AP4000XPNDRInfo.FTDIDevice.Close();
                     }
                     else {
-                        AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.SetDataCharacteristics(8, 0, 0);
-                        if (AP4000XPNDRInfo.ftStatus != 0) {
+                        AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.SetDataCharacteristics(FTD2XX_NET.FTDI.FT_DATA_BITS.FT_BITS_8, FTD2XX_NET.FTDI.FT_STOP_BITS.FT_STOP_BITS_1, FTD2XX_NET.FTDI.FT_PARITY.FT_PARITY_NONE);
+                        if (AP4000XPNDRInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK) {
                             System.Windows.Forms.MessageBox.Show("Failed to set data characteristics (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
                             AP4000XPNDRInfo.FTDIDevice.Close();
                         }
                         else {
                             AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.SetCharacters(0, false, 0, false);
-                            if (AP4000XPNDRInfo.ftStatus != 0) {
+                            if (AP4000XPNDRInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK) {
                                 System.Windows.Forms.MessageBox.Show("Failed to set characters (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
                                 AP4000XPNDRInfo.FTDIDevice.Close();
                             }
                             else {
-                                AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.Purge(3U);
-                                if (AP4000XPNDRInfo.ftStatus != 0) {
+                                AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.Purge(FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX | FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX);
+                                if (AP4000XPNDRInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK) {
                                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
                                     AP4000XPNDRInfo.FTDIDevice.Close();
                                 }
@@ -58,7 +56,7 @@ namespace LanvaLio {
         public static void CloseDevice() {
             if (AP4000XPNDRInfo.IsOpen) {
                 AP4000XPNDRInfo.ftStatus = AP4000XPNDRInfo.FTDIDevice.Close();
-                if (AP4000XPNDRInfo.ftStatus != 0) {
+                if (AP4000XPNDRInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK) {
                     System.Windows.Forms.MessageBox.Show("Failed to close device (Error " + AP4000XPNDRInfo.ftStatus.ToString() + ")");
                 }
                 else {
@@ -82,7 +80,7 @@ namespace LanvaLio {
             AP4000XPNDRInfo.FTDIDevice.GetRxBytesAvailable(ref BytesReceived);
             BytesReceived -= BytesReceived % 2; // a pair's first byte waits in the device until its second arrives
             if (BytesReceived > 0U) {
-                byte[] RecvValue = new byte[(int)BytesReceived];
+                byte[] RecvValue = new byte[BytesReceived];
                 AP4000XPNDRInfo.FTDIDevice.Read(RecvValue, BytesReceived, ref bytesRead);
                 int index = 0;
                 while (index < bytesRead) {
