@@ -412,7 +412,7 @@ namespace LanvaLio
                 }
 
                 //purge any data in the buffers
-                AP4000ADFInfo.ftStatus = AP4000ADFInfo.FTDIDevice.Purge((((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX) | ((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX)));
+                AP4000ADFInfo.ftStatus = AP4000ADFInfo.FTDIDevice.Purge(FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX | FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX);
                 if (AP4000ADFInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000ADFInfo.ftStatus.ToString() + ")");
@@ -494,7 +494,7 @@ namespace LanvaLio
                     {
                         byte2 = InputData[i];
                         i++;
-                        if ((byte1 >= 0x00) && (byte1 <= (int)0xFF))
+                        if ((byte1 >= 0x00) && (byte1 <= 0xFF))
                         {
                             try
                             {
@@ -573,7 +573,7 @@ namespace LanvaLio
                 }
 
                 //purge any data in the buffers
-                AP4000AudioPanelInfo.ftStatus = AP4000AudioPanelInfo.FTDIDevice.Purge((((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX) | ((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX)));
+                AP4000AudioPanelInfo.ftStatus = AP4000AudioPanelInfo.FTDIDevice.Purge(FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX | FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX);
                 if (AP4000AudioPanelInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000AudioPanelInfo.ftStatus.ToString() + ")");
@@ -645,7 +645,7 @@ namespace LanvaLio
                     {
                         byte2 = InputData[i];
                         i++;
-                        if ((byte1 >= 0x00) && (byte1 <= (int)0xFF))
+                        if ((byte1 >= 0x00) && (byte1 <= 0xFF))
                         {
                             try
                             {
@@ -722,7 +722,7 @@ namespace LanvaLio
                 }
 
                 //purge any data in the buffers
-                AP4000AutoPilotInfo.ftStatus = AP4000AutoPilotInfo.FTDIDevice.Purge((((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX) | ((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX)));
+                AP4000AutoPilotInfo.ftStatus = AP4000AutoPilotInfo.FTDIDevice.Purge(FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX | FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX);
                 if (AP4000AutoPilotInfo.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000AutoPilotInfo.ftStatus.ToString() + ")");
@@ -793,7 +793,7 @@ namespace LanvaLio
                     {
                         byte2 = InputData[i];
                         i++;
-                        if ((byte1 >= 0x00) && (byte1 <= (int)0xFF))
+                        if ((byte1 >= 0x00) && (byte1 <= 0xFF))
                         {
                             try
                             {
@@ -872,7 +872,7 @@ namespace LanvaLio
                 }
 
                 //purge any data in the buffers
-                AP4000COM1Info.ftStatus = AP4000COM1Info.FTDIDevice.Purge((((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX) | ((UInt32)FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX)));
+                AP4000COM1Info.ftStatus = AP4000COM1Info.FTDIDevice.Purge(FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_RX | FTD2XX_NET.FTDI.FT_PURGE.FT_PURGE_TX);
                 if (AP4000COM1Info.ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to purge (Error " + AP4000COM1Info.ftStatus.ToString() + ")");
@@ -986,14 +986,13 @@ namespace LanvaLio
                         {
                             if (byte1 == 030 || byte1 == 031)
                             {
-                                int temp = Convert.ToByte(byte2);
-                                BitArray bits = new BitArray(new byte[] { Convert.ToByte(temp) });
+                                BitArray bits = new BitArray(new byte[] { Convert.ToByte(byte2) });
                                 bits[0] = true;
                                 byte2 = Utilitites.getIntFromBitArray(bits);
                             }
                         }
 
-                        if ((byte1 >= 0x00) && (byte1 <= (int)0xFF))
+                        if ((byte1 >= 0x00) && (byte1 <= 0xFF))
                         {
                             try
                             {
